@@ -82,7 +82,7 @@ namespace Nova.LCT.UI
                 // so the connect branch never sees it while both batches are active.
                 if (_isSetAlignment && info == "WriteScannerAlignment")
                 {
-                    if (FreamResults.Succ != res)
+                    if (FreamResults.OPT_SUCCESS != res)
                         _isSetAlignHasFailed = true;
 
                     // Completion is keyed on the address equal to ChipCount - 1, so this relies on
@@ -97,7 +97,7 @@ namespace Nova.LCT.UI
                             // must not touch controls directly, and the call does not wait for
                             // them.
                             GuidOperResEvent.BeginInvoke(GuidOperStep.AssignerLoadType,
-                                                         _isSetAlignHasFailed ? GuidItem.GuidStatus.HasFailed : GuidItem.GuidStatus.HasDealed, 0, null, null);
+                                                         _isSetAlignHasFailed ? GuidItem.GuidStatus.HasFailed : GuidItem.GuidStatus.Finished, 0, null, null);
                         }
                     }
                 }
@@ -111,13 +111,13 @@ namespace Nova.LCT.UI
                         // SetSize arrives.
                         if (info == "WriteHorizontalTrans" || info == "SetMaxWidth" || info == "SetSize")
                         {
-                            if (FreamResults.Succ != res)
+                            if (FreamResults.OPT_SUCCESS != res)
                                 _isSetTransHasFailed = true;
 
                             // The size is sent only after a successful WriteHorizontalTrans. If
                             // that write fails for the last chip, no SetSize follows, so
                             // _isSetTransType stays true and no final status is raised.
-                            if (info == "WriteHorizontalTrans" && res == FreamResults.Succ)
+                            if (info == "WriteHorizontalTrans" && res == FreamResults.OPT_SUCCESS)
                                 SendWidthAndHeight(addr);
 
                             if (addr == _serverOperator.LedInf.ChipCount - 1 && info == "SetSize")
@@ -126,7 +126,7 @@ namespace Nova.LCT.UI
                                 if (GuidOperResEvent != null)
                                 {
                                     GuidOperResEvent.BeginInvoke(GuidOperStep.AssignerLoadType,
-                                                                 _isSetTransHasFailed ? GuidItem.GuidStatus.HasFailed : GuidItem.GuidStatus.HasDealed, 0, null, null);
+                                                                 _isSetTransHasFailed ? GuidItem.GuidStatus.HasFailed : GuidItem.GuidStatus.Finished, 0, null, null);
                                 }
                             }
                             // This return keeps a reply that belongs to the scan-direction batch
@@ -144,7 +144,7 @@ namespace Nova.LCT.UI
                         // recorded until the next click clears the flag.
                         if (info == "SetAssignerConnect" || info == "WriteHorizontalTrans" || info == "WriteScannerAlignment" || info == "SetMaxWidth" || info == "SetSize")
                         {
-                            if (FreamResults.Succ != res)
+                            if (FreamResults.OPT_SUCCESS != res)
                                 _isSetConnectedTypeFailed = true;
 
                             // Unlike the scan-direction branch, this resizes after a failed
@@ -159,7 +159,7 @@ namespace Nova.LCT.UI
                                 if (GuidOperResEvent != null)
                                 {
                                     GuidOperResEvent.BeginInvoke(GuidOperStep.AssignerLoadType,
-                                                                 _isSetConnectedTypeFailed ? GuidItem.GuidStatus.HasFailed : GuidItem.GuidStatus.HasDealed, 0, null, null);
+                                                                 _isSetConnectedTypeFailed ? GuidItem.GuidStatus.HasFailed : GuidItem.GuidStatus.Finished, 0, null, null);
                                 }
                             }
                         }
@@ -191,7 +191,7 @@ namespace Nova.LCT.UI
                     pictureBox_showGeneralView.BackgroundImage = Resources.disUpDown;
                     radioButton_directUpDown.Checked = true;
                 }
-                else if (connType == AssignerConnectType.LeftRight)
+                else if (connType == AssignerConnectType.Auto)
                 {
                     // Only chip 0 decides what the page shows. A left/right connection whose
                     // transmission and alignment match none of the four pairs changes neither the
@@ -218,7 +218,7 @@ namespace Nova.LCT.UI
                     }
                 }
 
-                radioButton_LR.Checked = connType == AssignerConnectType.LeftRight ? true : false;
+                radioButton_LR.Checked = connType == AssignerConnectType.Auto ? true : false;
                 // Exactly one load-type button is checked. Any connect type other than LeftRight
                 // shows as up/down.
                 radioButton_UD.Checked = !radioButton_LR.Checked;
@@ -231,7 +231,7 @@ namespace Nova.LCT.UI
 
         private void EnableLeftRightReferControl(AssignerConnectType type)
         {
-            if (type == AssignerConnectType.LeftRight)
+            if (type == AssignerConnectType.Auto)
             {
                 radioButton_directLR.Enabled = true;
                 radioButton_directRL.Enabled = true;
@@ -284,7 +284,7 @@ namespace Nova.LCT.UI
                 {
                     // Dealing is raised after all writes are queued, and replies may come back
                     // before it.
-                    GuidOperResEvent.BeginInvoke(GuidOperStep.AssignerLoadType, GuidItem.GuidStatus.Dealing, 0, null, null);
+                    GuidOperResEvent.BeginInvoke(GuidOperStep.AssignerLoadType, GuidItem.GuidStatus.Waiting, 0, null, null);
                 }
             }
         }
@@ -306,7 +306,7 @@ namespace Nova.LCT.UI
                 }
                 if (GuidOperResEvent != null)
                 {
-                    GuidOperResEvent.BeginInvoke(GuidOperStep.AssignerLoadType, GuidItem.GuidStatus.Dealing, 0, null, null);
+                    GuidOperResEvent.BeginInvoke(GuidOperStep.AssignerLoadType, GuidItem.GuidStatus.Waiting, 0, null, null);
                 }
             }
         }
@@ -330,7 +330,7 @@ namespace Nova.LCT.UI
                 // Choosing left/right writes a connect height of 0 and sends no transmission or
                 // alignment settings. Chips answer only with SetAssignerConnect here, so no
                 // SetSize reply closes the batch and the flag stays set.
-                _serverOperator.ICtrler.SetAssignerConnect(chipAddr, 0, AssignerConnectType.LeftRight, 0);
+                _serverOperator.ICtrler.SetAssignerConnect(chipAddr, 0, AssignerConnectType.Auto, 0);
             }
         }
 

@@ -63,8 +63,8 @@ namespace Nova.LCT.UI
         //多语言集成
         public void UploadLanguage(string lanFileName)
         {
-            Hashtable table;
-            MultiLanguageUtils.ReadLanguageResource(lanFileName, "SmartSetting", out table);
+            Hashtable table = null;
+            MultiLanguageUtils.ReadLanguageResource(lanFileName, "SmartSetting", ref table);
 
             if (table != null && table.Contains("RedA".ToLower()))
             {

@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 
 using LCT.Common;
-using Nova.Resource.Language.MultiLanguageUtils;
+using Nova.Resource.Language;
 using Nova.LCT.Communication;
 using Nova.LCT.Parse;
 
@@ -60,7 +60,7 @@ namespace Nova.LCT.UI
                 InitControllerUI();
             }
             //数据载入
-            if (cmdType ==TransUpdateType.OpenFileCmd && res != FreamResults.Success)
+            if (cmdType ==TransUpdateType.OpenFileCmd && res != FreamResults.OPT_SUCCESS)
             {
                 InitControllerUI();
             }

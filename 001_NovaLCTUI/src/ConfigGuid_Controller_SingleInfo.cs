@@ -10,7 +10,6 @@ namespace Nova.LCT.UI
     using Nova.Control.GuidGrouper;
     using Nova.LCT.Communication;
     using global::LCT.Common;
-    using global::LCT.Common.Drawing;
     using Nova.LCT.Parse;
     using Nova.Resource.Language;
     using Nova.Windows.Forms;
@@ -351,7 +350,7 @@ namespace Nova.LCT.UI
             // 
             // btn_left
             // 
-            this.btn_left.BackgroundImage = global::Nova.LCT.UI.GuidRes.left;
+            this.btn_left.BackgroundImage = global::Nova.LCT.UI.Properties.Resources.left;
             this.btn_left.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btn_left.FlatAppearance.BorderSize = 0;
             this.btn_left.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -364,7 +363,7 @@ namespace Nova.LCT.UI
             // 
             // btn_orgin
             // 
-            this.btn_orgin.BackgroundImage = global::Nova.LCT.UI.GuidRes.orign;
+            this.btn_orgin.BackgroundImage = global::Nova.LCT.UI.Properties.Resources.orign;
             this.btn_orgin.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btn_orgin.FlatAppearance.BorderSize = 0;
             this.btn_orgin.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -377,7 +376,7 @@ namespace Nova.LCT.UI
             // 
             // btn_up
             // 
-            this.btn_up.BackgroundImage = global::Nova.LCT.UI.GuidRes.u;
+            this.btn_up.BackgroundImage = global::Nova.LCT.UI.Properties.Resources.u;
             this.btn_up.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btn_up.FlatAppearance.BorderSize = 0;
             this.btn_up.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -390,7 +389,7 @@ namespace Nova.LCT.UI
             // 
             // btn_right
             // 
-            this.btn_right.BackgroundImage = global::Nova.LCT.UI.GuidRes.right;
+            this.btn_right.BackgroundImage = global::Nova.LCT.UI.Properties.Resources.right;
             this.btn_right.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btn_right.FlatAppearance.BorderSize = 0;
             this.btn_right.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -403,7 +402,7 @@ namespace Nova.LCT.UI
             // 
             // btn_downRight
             // 
-            this.btn_downRight.BackgroundImage = global::Nova.LCT.UI.GuidRes.rd;
+            this.btn_downRight.BackgroundImage = global::Nova.LCT.UI.Properties.Resources.rd;
             this.btn_downRight.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btn_downRight.FlatAppearance.BorderSize = 0;
             this.btn_downRight.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -416,7 +415,7 @@ namespace Nova.LCT.UI
             // 
             // btn_upRight
             // 
-            this.btn_upRight.BackgroundImage = global::Nova.LCT.UI.GuidRes.lr;
+            this.btn_upRight.BackgroundImage = global::Nova.LCT.UI.Properties.Resources.lr;
             this.btn_upRight.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btn_upRight.FlatAppearance.BorderSize = 0;
             this.btn_upRight.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -429,7 +428,7 @@ namespace Nova.LCT.UI
             // 
             // btn_downLeft
             // 
-            this.btn_downLeft.BackgroundImage = global::Nova.LCT.UI.GuidRes.ld;
+            this.btn_downLeft.BackgroundImage = global::Nova.LCT.UI.Properties.Resources.ld;
             this.btn_downLeft.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btn_downLeft.FlatAppearance.BorderSize = 0;
             this.btn_downLeft.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -442,7 +441,7 @@ namespace Nova.LCT.UI
             // 
             // btn_upLeft
             // 
-            this.btn_upLeft.BackgroundImage = global::Nova.LCT.UI.GuidRes.lu;
+            this.btn_upLeft.BackgroundImage = global::Nova.LCT.UI.Properties.Resources.lu;
             this.btn_upLeft.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btn_upLeft.FlatAppearance.BorderSize = 0;
             this.btn_upLeft.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -455,7 +454,7 @@ namespace Nova.LCT.UI
             // 
             // btn_down
             // 
-            this.btn_down.BackgroundImage = global::Nova.LCT.UI.GuidRes.d;
+            this.btn_down.BackgroundImage = global::Nova.LCT.UI.Properties.Resources.d;
             this.btn_down.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btn_down.FlatAppearance.BorderSize = 0;
             this.btn_down.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -486,7 +485,7 @@ namespace Nova.LCT.UI
             // ConfigGuid_Controller_SingleInfo
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackgroundImage = global::Nova.LCT.UI.GuidRes.newLayout;
+            this.BackgroundImage = global::Nova.LCT.UI.Properties.Resources.newLayout;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Controls.Add(this.tableLayoutPanel_Main);
             this.DoubleBuffered = true;
@@ -567,10 +566,10 @@ namespace Nova.LCT.UI
             byte scannerRows = 0;
             if (this._curChipInfo != null)
             {
-                this._curChipInfo.controllerInfo.GetAssignerInfo(0, ref scannerCols, ref scannerRows);
+                this._curChipInfo.controllerInfo.GetAssignerInfo(0, out scannerCols, out scannerRows);
                 AssignerConnectType assignerConnectType = AssignerConnectType.Auto;
                 int first8CarryPixelRows = 0;
-                this._curChipInfo.controllerInfo.GetAssignerConnect(0, ref assignerConnectType, ref first8CarryPixelRows);
+                this._curChipInfo.controllerInfo.GetAssignerConnect(0, out assignerConnectType, out first8CarryPixelRows);
 
                 if (assignerConnectType == AssignerConnectType.Auto)
                 {
@@ -680,7 +679,7 @@ namespace Nova.LCT.UI
                         //只有扫描板配置时，才更新GUIDoper的扫描板页面的设置成功或超时状态
                         if (this._isSetScannerColRow)
                         {
-                            if (res != FreamResults.Success)
+                            if (res != FreamResults.OPT_SUCCESS)
                             {
                                 this._isSetScanColRowHasFailed = true;
                             }
@@ -690,7 +689,7 @@ namespace Nova.LCT.UI
                             if (info == "SetAssignerConnect")
                             {
                                 this._isSetScannerColRow = false;
-                                GuidItem.GuidStatus guidStatus = this._isSetScanColRowHasFailed ? GuidItem.GuidStatus.Error : GuidItem.GuidStatus.Finished;
+                                GuidItem.GuidStatus guidStatus = this._isSetScanColRowHasFailed ? GuidItem.GuidStatus.HasFailed : GuidItem.GuidStatus.Finished;
                                 if (this.h != null)
                                 {
                                     // The handler is invoked asynchronously, so subscribers run
@@ -716,7 +715,7 @@ namespace Nova.LCT.UI
                         this._isSetPos = false;
                         if (this.h != null)
                         {
-                            GuidItem.GuidStatus guidStatus = (res == FreamResults.Success) ? GuidItem.GuidStatus.Finished : GuidItem.GuidStatus.Error;
+                            GuidItem.GuidStatus guidStatus = (res == FreamResults.OPT_SUCCESS) ? GuidItem.GuidStatus.Finished : GuidItem.GuidStatus.HasFailed;
                             this.h.BeginInvoke(GuidOperStep.ControllerInfo, guidStatus, addr, null, null);
                         }
                     }
@@ -736,7 +735,7 @@ namespace Nova.LCT.UI
                         this._isSetSize = false;
                         if (this.h != null)
                         {
-                            GuidItem.GuidStatus guidStatus = (res == FreamResults.Success) ? GuidItem.GuidStatus.Finished : GuidItem.GuidStatus.Error;
+                            GuidItem.GuidStatus guidStatus = (res == FreamResults.OPT_SUCCESS) ? GuidItem.GuidStatus.Finished : GuidItem.GuidStatus.HasFailed;
                             this.h.BeginInvoke(GuidOperStep.ControllerInfo, guidStatus, addr, null, null);
                         }
                     }
@@ -779,7 +778,7 @@ namespace Nova.LCT.UI
         private void GetMinAndMaxSizebyScanner(ChipInfo CurChipInfo, int scannerCols, int scannerRows, out Size minSize, out Size maxSize)
         {
             int maxWidth = 0, maxHeight = 0;
-            LEDLocation.GetControllerSizeFromScanner(this._serverOperator.HdwareStatusManager.CtrllerSizeInfoList, (int)CurChipInfo.addr, scannerCols, scannerRows, ref maxWidth, ref maxHeight);
+            LEDLocation.GetControllerSizeFromScanner(this._serverOperator.HdwareStatusManager.CtrllerSizeInfoList, (int)CurChipInfo.addr, scannerCols, scannerRows, out maxWidth, out maxHeight);
             maxSize = new Size(maxWidth, maxHeight);
             minSize = new Size();
             minSize.Width = maxSize.Width - CurChipInfo.controllerInfo.pixColsInMod * CurChipInfo.controllerInfo.modColsInScanner;
@@ -863,7 +862,7 @@ namespace Nova.LCT.UI
                 }
             }
 
-            if (AssCnType == AssignerConnectType.First8)
+            if (AssCnType == AssignerConnectType.UpDown)
             {
                 if ((cols > 8) || (cols <= 0))
                 {
@@ -949,7 +948,7 @@ namespace Nova.LCT.UI
             }
             else
             {
-                assignerConnectType = AssignerConnectType.First8;
+                assignerConnectType = AssignerConnectType.UpDown;
                 first8Rows = this._udAssingerConfig.First8PixelRows;
                 scannerCols = Convert.ToByte(this._udAssingerConfig.First8ScannerCols);
 
@@ -1015,7 +1014,7 @@ namespace Nova.LCT.UI
 
             // In First8 mode the height is the sum of the two pixel-row counts. Otherwise it comes
             // from the scroll offset over the newly computed minimum.
-            if (assignerConnectType == AssignerConnectType.First8)
+            if (assignerConnectType == AssignerConnectType.UpDown)
             {
                 controllerHeight = totalPixelRows;
             }

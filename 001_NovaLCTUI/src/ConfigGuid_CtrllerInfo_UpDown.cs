@@ -31,7 +31,7 @@ namespace Nova.LCT.UI
                 {
                     // Only a value that fit the range is then checked against the 232 load rule,
                     // so an out-of-range value is never checked twice and stays red.
-                    bTagMod = !ConfigGuid_Controller_SingleInfo.IsColumnsValid(AssignerConnectType.TYPE_232, value);    //232带载
+                    bTagMod = !ConfigGuid_Controller_SingleInfo.IsColumnsValid(AssignerConnectType.UpDown, value);    //232带载
                 }
 
                 //根据扫描板数变化，变化颜色，提示用户该设置不合法.

@@ -13,7 +13,6 @@ using Nova.Windows.Forms;
 using Nova.Control.GuidGrouper;
 using Nova.Resource.Language;
 using Nova.Codec.KeyCodec;
-using Nova.Control.UILayout.Static;
 using Nova.LCT.Files;
 
 namespace Nova.LCT.UI
@@ -155,7 +154,7 @@ namespace Nova.LCT.UI
                                 // count and sends the next reset, so with ChipCount 3 the replies
                                 // count 1, 2, 3, and only the third one shows success and rereads
                                 // parameters.
-                                if (res == FreamResults.Right)
+                                if (res == FreamResults.OPT_SUCCESS)
                                 {
                                     _initFactoryCnt++;
                                     if (_initFactoryCnt == _serverOperator.LedInf.ChipCount)
@@ -163,7 +162,7 @@ namespace Nova.LCT.UI
                                         //操作成功
                                         if (m_GuidOperResEvent != null)
                                         {
-                                            m_GuidOperResEvent.BeginInvoke(GuidOperStep.ReturnInit, GuidItem.GuidStatus.RightValue, addr, null, null);
+                                            m_GuidOperResEvent.BeginInvoke(GuidOperStep.ReturnInit, GuidItem.GuidStatus.Finished, addr, null, null);
                                         }
                                         info = "返回出厂设置成功!";
                                         if (_infoTable != null && _infoTable.Contains("ReturnInitSuc".ToLower()))
@@ -185,7 +184,7 @@ namespace Nova.LCT.UI
                                 {
                                     if (m_GuidOperResEvent != null)
                                     {
-                                        m_GuidOperResEvent.BeginInvoke(GuidOperStep.ReturnInit, GuidItem.GuidStatus.WrongValue, addr, null, null);
+                                        m_GuidOperResEvent.BeginInvoke(GuidOperStep.ReturnInit, GuidItem.GuidStatus.HasFailed, addr, null, null);
                                     }
                                     info = "返回出厂设置失败!";
                                     if (_infoTable != null && _infoTable.Contains("ReturnInitFailed".ToLower()))
@@ -212,7 +211,7 @@ namespace Nova.LCT.UI
                             }
                             else
                             {
-                                if (res == FreamResults.Right)//下载文件正确
+                                if (res == FreamResults.OPT_SUCCESS)//下载文件正确
                                 {
                                     switch (down)
                                     {
@@ -240,7 +239,7 @@ namespace Nova.LCT.UI
                                                 if (m_GuidOperResEvent != null)
                                                 {
                                                     //操作成功
-                                                    m_GuidOperResEvent.BeginInvoke(GuidOperStep.ChangeProgram, GuidItem.GuidStatus.RightValue, addr, null, null);
+                                                    m_GuidOperResEvent.BeginInvoke(GuidOperStep.ChangeProgram, GuidItem.GuidStatus.Finished, addr, null, null);
                                                 }
                                                 _bLoadProgram = false;
                                                 this.crystalButton_ChgProgram.Enabled = true;
@@ -280,7 +279,7 @@ namespace Nova.LCT.UI
                                 {
                                     if (m_GuidOperResEvent != null)
                                     {
-                                        m_GuidOperResEvent.BeginInvoke(GuidOperStep.ChangeProgram, GuidItem.GuidStatus.WrongValue, addr, null, null);
+                                        m_GuidOperResEvent.BeginInvoke(GuidOperStep.ChangeProgram, GuidItem.GuidStatus.HasFailed, addr, null, null);
                                     }
                                     _bLoadProgram = false;
                                     this.crystalButton_ChgProgram.Enabled = true;
@@ -310,12 +309,12 @@ namespace Nova.LCT.UI
                                 // whether the download worked or not.
                                 _serverOperator.ICtrler.TerminateDownLoadMcuBoot();
                                 System.Diagnostics.Trace.WriteLine("加载结束！结束终止单片机加载程序!");
-                                if (res == FreamResults.Right)
+                                if (res == FreamResults.OPT_SUCCESS)
                                 {
                                     //操作成功
                                     if (m_GuidOperResEvent != null)
                                     {
-                                        m_GuidOperResEvent.BeginInvoke(GuidOperStep.ChangeProgram, GuidItem.GuidStatus.RightValue, addr, null, null);
+                                        m_GuidOperResEvent.BeginInvoke(GuidOperStep.ChangeProgram, GuidItem.GuidStatus.Finished, addr, null, null);
                                     }
                                     info = "加载程序成功!";
                                     if (_infoTable != null && _infoTable.Contains("ProgramDownloadSuc".ToLower()))
@@ -328,7 +327,7 @@ namespace Nova.LCT.UI
                                 {
                                     if (m_GuidOperResEvent != null)
                                     {
-                                        m_GuidOperResEvent.BeginInvoke(GuidOperStep.ChangeProgram, GuidItem.GuidStatus.WrongValue, addr, null, null);
+                                        m_GuidOperResEvent.BeginInvoke(GuidOperStep.ChangeProgram, GuidItem.GuidStatus.HasFailed, addr, null, null);
                                     }
                                     info = "加载程序失败!";
                                     if (_infoTable != null && _infoTable.Contains("ProgramDownloadFailed".ToLower()))
@@ -728,7 +727,7 @@ namespace Nova.LCT.UI
             // Beginning is raised on the serial path even when the port dialog is cancelled.
             if (m_GuidOperResEvent != null)
             {
-                m_GuidOperResEvent.BeginInvoke(GuidOperStep.ChangeProgram, GuidItem.GuidStatus.Beginning, 0, null, null);
+                m_GuidOperResEvent.BeginInvoke(GuidOperStep.ChangeProgram, GuidItem.GuidStatus.Waiting, 0, null, null);
             }
         }
 
@@ -750,7 +749,7 @@ namespace Nova.LCT.UI
                 _serverOperator.ICtrler.ReturnInitSetting(this._serverOperator.LedInf.ChipInfoList[0].addr);
                 if (m_GuidOperResEvent != null)
                 {
-                    m_GuidOperResEvent.BeginInvoke(GuidOperStep.ReturnInit, GuidItem.GuidStatus.Beginning, 0, null, null);
+                    m_GuidOperResEvent.BeginInvoke(GuidOperStep.ReturnInit, GuidItem.GuidStatus.Waiting, 0, null, null);
                 }
             }
         }

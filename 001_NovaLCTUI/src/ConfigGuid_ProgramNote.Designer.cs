@@ -111,7 +111,7 @@ namespace Nova.LCT.UI
             this.singleAutoLableGrouperContainer_ChgProgram.Text = "更改控制系统程序";
             this.singleAutoLableGrouperContainer_ChgProgram.TitleColor = System.Drawing.Color.Green;
             this.singleAutoLableGrouperContainer_ChgProgram.TitleFont = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.singleAutoLableGrouperContainer_ChgProgram.TitleImage = global::GuidRes.Notice;
+            this.singleAutoLableGrouperContainer_ChgProgram.TitleImage = global::Nova.LCT.UI.Properties.Resources.Notice;
             // 
             // autoLable_Note1
             // 
@@ -157,7 +157,7 @@ namespace Nova.LCT.UI
             this.singleAutoLableGrouperContainer_ReturnInit.Text = "还原到出厂设置";
             this.singleAutoLableGrouperContainer_ReturnInit.TitleColor = System.Drawing.Color.Green;
             this.singleAutoLableGrouperContainer_ReturnInit.TitleFont = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.singleAutoLableGrouperContainer_ReturnInit.TitleImage = global::GuidRes.Notice;
+            this.singleAutoLableGrouperContainer_ReturnInit.TitleImage = global::Nova.LCT.UI.Properties.Resources.Notice;
             // 
             // autoLable_ReturnInit_Note1
             // 

@@ -1332,7 +1332,7 @@ namespace Nova.LCT.UI
 
 					// After a failed SetShiftClock or a read, the duty box is reloaded from
 					// hardware.
-					if ((info == "SetShiftClock" && res != FreamResults.Success) || (info == "ReadShiftClock" || info == "loadCtrllerInfoComplete"))
+					if ((info == "SetShiftClock" && res != FreamResults.OPT_SUCCESS) || (info == "ReadShiftClock" || info == "loadCtrllerInfoComplete"))
 					{
 						SetDutyControl();
 					}
@@ -1345,7 +1345,7 @@ namespace Nova.LCT.UI
 
 				if (_isConfigScanner)
 				{
-					if (res != FreamResults.Success)
+					if (res != FreamResults.OPT_SUCCESS)
 					{
 						_isConfigScannerFailed = true;
 					}
@@ -1369,7 +1369,7 @@ namespace Nova.LCT.UI
 						    {
                                 // Raised asynchronously through BeginInvoke, so handlers run off
                                 // the UI thread.
-                                GuidOperResEvent.BeginInvoke(GuidOperStep.ScannerInfo, _isConfigScannerFailed ? Control.GuidGrouper.GuidItem.GuidStatus.Failed : Control.GuidGrouper.GuidItem.GuidStatus.Succeed, 0, null, null);
+                                GuidOperResEvent.BeginInvoke(GuidOperStep.ScannerInfo, _isConfigScannerFailed ? Control.GuidGrouper.GuidItem.GuidStatus.HasFailed : Control.GuidGrouper.GuidItem.GuidStatus.Finished, 0, null, null);
 						    }
 						}
 					}
@@ -1867,7 +1867,7 @@ namespace Nova.LCT.UI
 									* controllerModCols
 									* controllerModRows;
 
-				if (info.coefMode == CoefModeType.LUMINANCE)
+				if (info.coefMode == CoefModeType.LightMode)
 				{
 					if (GammaPointCount > ConstDefine.MAXPIXELS_LIGHTCOEF)
 					{
@@ -2039,7 +2039,7 @@ namespace Nova.LCT.UI
 
 				if (GuidOperResEvent != null)
 				{
-                    GuidOperResEvent.BeginInvoke(GuidOperStep.ScannerInfo, Control.GuidGrouper.GuidItem.GuidStatus.Configging, 0, null, null);
+                    GuidOperResEvent.BeginInvoke(GuidOperStep.ScannerInfo, Control.GuidGrouper.GuidItem.GuidStatus.Waiting, 0, null, null);
 				}
 			}
 		}

@@ -329,7 +329,7 @@ namespace Nova.LCT.UI
                 InitSystemParamInfoUI();
                 if (_isSetBasicParam)
                 {
-                    if (res != FreamResults.Result_OK)
+                    if (res != FreamResults.OPT_SUCCESS)
                     {
                         // The flag stays set until the next set starts, so one failed chip marks
                         // the whole step Failed.
@@ -347,7 +347,7 @@ namespace Nova.LCT.UI
                             // Clearing the flag first stops later read replies from reporting the
                             // step again.
                             _isSetBasicParam = false;
-                            GuidItem.GuidStatus status = _isSetBscParamFailed ? GuidItem.GuidStatus.Failed : GuidItem.GuidStatus.OK;
+                            GuidItem.GuidStatus status = _isSetBscParamFailed ? GuidItem.GuidStatus.HasFailed : GuidItem.GuidStatus.Finished;
                             if (_guidOperResHandler != null)
                             {
                                 // BeginInvoke runs the handler asynchronously on a thread-pool
@@ -587,7 +587,7 @@ namespace Nova.LCT.UI
                 {
                     // Running is reported once, after every command has been issued. OK or Failed
                     // arrives later through UpdateControl.
-                    _guidOperResHandler.BeginInvoke(GuidOperStep.BasicParam, GuidItem.GuidStatus.Running, 0, null, null);
+                    _guidOperResHandler.BeginInvoke(GuidOperStep.BasicParam, GuidItem.GuidStatus.Waiting, 0, null, null);
                 }
             }
         }

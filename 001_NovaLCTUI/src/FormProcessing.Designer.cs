@@ -73,7 +73,7 @@ namespace Nova.LCT.UI
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.LightSteelBlue;
-            this.BackgroundImage = GuidRes.newLayout;
+            this.BackgroundImage = Properties.Resources.newLayout;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(371, 96);
             this.Controls.Add(this.progressIndicator_Wait);

@@ -431,7 +431,7 @@ namespace Nova.LCT.UI
             // 
             // label_currentR
             // 
-            this.label_currentR.Image = GuidRes.red;
+            this.label_currentR.Image = Properties.Resources.red;
             this.label_currentR.Location = new System.Drawing.Point(6, 6);
             this.label_currentR.Name = "label_currentR";
             this.label_currentR.Size = new System.Drawing.Size(23, 21);
@@ -468,7 +468,7 @@ namespace Nova.LCT.UI
             // 
             // label_currentB
             // 
-            this.label_currentB.Image = GuidRes.blue;
+            this.label_currentB.Image = Properties.Resources.blue;
             this.label_currentB.Location = new System.Drawing.Point(5, 54);
             this.label_currentB.Name = "label_currentB";
             this.label_currentB.Size = new System.Drawing.Size(23, 21);
@@ -478,7 +478,7 @@ namespace Nova.LCT.UI
             // 
             // label_currentG
             // 
-            this.label_currentG.Image = GuidRes.green;
+            this.label_currentG.Image = Properties.Resources.green;
             this.label_currentG.Location = new System.Drawing.Point(6, 30);
             this.label_currentG.Name = "label_currentG";
             this.label_currentG.Size = new System.Drawing.Size(23, 21);
@@ -527,7 +527,7 @@ namespace Nova.LCT.UI
             // Form_AutoSetStep1
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackgroundImage = GuidRes.newLayout;
+            this.BackgroundImage = Properties.Resources.newLayout;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(437, 434);
             this.Controls.Add(this.groupBox_ModuleChip);

@@ -50,7 +50,7 @@ namespace Nova.LCT.UI
                 // Once a failed reply sets this flag, it stays set until the next SendParameters
                 // clears it. One failure on any card therefore makes the whole step report
                 // failure.
-                if (res != FreamResults.Succeed)//如果有返回不成功
+                if (res != FreamResults.OPT_SUCCESS)//如果有返回不成功
                     _bAutoSetHasFailRes = true;
 
                 if (IsSmartSetFinished(addr, info))//智能设置的最后一个信息
@@ -400,7 +400,7 @@ namespace Nova.LCT.UI
                 case 0:
                     return ChipType.StandardChip;
                 case 1:
-                    return ChipType.MBI5036;
+                    return ChipType.CHIP_MBI5036;
                 case 2:
                     return ChipType.MBI5028;
                 case 3:
@@ -408,11 +408,11 @@ namespace Nova.LCT.UI
                 case 4:
                     return ChipType.MBI5040;
                 case 5:
-                    return ChipType.MBI5042;
+                    return ChipType.CHIP_MBI5042;
                 case 6:
                     return ChipType.MBI5050;
                 case 7:
-                    return ChipType.TC62D722;
+                    return ChipType.CHIP_TC62D722;
                 // An unselected or out-of-range index falls back to the standard chip.
                 default:
                     return ChipType.StandardChip;
@@ -704,13 +704,13 @@ namespace Nova.LCT.UI
                 case ChipType.MBI5040:
                     gianValue = 255;
                     break;
-                case ChipType.MBI5042:
+                case ChipType.CHIP_MBI5042:
                     gianValue = 172;
                     break;
                 case ChipType.MBI5050:
                     gianValue = 172;
                     break;
-                case ChipType.MBI5036:
+                case ChipType.CHIP_MBI5036:
                     gianValue = 172;
                     break;
                 case ChipType.MBI5028:

@@ -82,7 +82,7 @@ namespace Nova.LCT.UI
                         // fall through to the next stage and are not taken for scan replies.
                         _bSetScanType = false;
 
-                        if (false == SetDefaultDistribute(ConstDefine.DEFAULT_POINTFILE, ScanType.Scan_1))
+                        if (false == SetDefaultDistribute(ConstDefine.DEFAULT_POINTFILE, ScanType.STATIC))
                         {
                             this.InitOperFailed();
 
@@ -91,7 +91,7 @@ namespace Nova.LCT.UI
 
                         // The string length and scan interval are capped at 512 points; a table
                         // with 800 points, for example, still sends 512.
-                        int pointCnt = ConfigGuid_ModuleAutoSetting.GetPointCountOfPointTable(ScanType.Scan_1);
+                        int pointCnt = ConfigGuid_ModuleAutoSetting.GetPointCountOfPointTable(ScanType.STATIC);
 
                         lct.ICtrler.SetScanLineStringTotalLength(0, Math.Min(512, pointCnt));
                         UC_ConfigGuid.OutputDebugInfo("****设置每扫线串长度:" + Math.Min(512, pointCnt).ToString());
@@ -138,11 +138,11 @@ namespace Nova.LCT.UI
 
                         // The chip type of the first entry picks the timing routine for all cards,
                         // so mixed chip types get the first card's routine.
-                        if (lct.LedInf.ChipInfoList[0].chip == ChipType.HC5042)
+                        if (lct.LedInf.ChipInfoList[0].chip == ChipType.CHIP_MBI5042)
                         {
                             SetLowestCapability5042(16, true, true, true, true);
                         }
-                        else if (lct.LedInf.ChipInfoList[0].chip == ChipType.TC62D722)
+                        else if (lct.LedInf.ChipInfoList[0].chip == ChipType.CHIP_TC62D722)
                         {
                             SetLowestCapabilityTC62D722(16, true, true, true, true);
                         }
@@ -175,8 +175,8 @@ namespace Nova.LCT.UI
                     // The final reply differs by chip: SendOETable for the general routine,
                     // SetLightTimePerField for HC5042 and TC62D722, which send no OE table. If the
                     // order of sends in those routines changes, this test must change too.
-                    if ((addr == (lct.LedInf.ChipCount - 1)) && (((info == "SendOETable") && (lct.LedInf.ChipInfoList[0].chip != ChipType.HC5042)) || ((info == "SetLightTimePerField") && (lct.LedInf.ChipInfoList[0].chip == ChipType.HC5042))
-                        || ((info == "SetLightTimePerField") && (lct.LedInf.ChipInfoList[0].chip == ChipType.TC62D722))))
+                    if ((addr == (lct.LedInf.ChipCount - 1)) && (((info == "SendOETable") && (lct.LedInf.ChipInfoList[0].chip != ChipType.CHIP_MBI5042)) || ((info == "SetLightTimePerField") && (lct.LedInf.ChipInfoList[0].chip == ChipType.CHIP_MBI5042))
+                        || ((info == "SetLightTimePerField") && (lct.LedInf.ChipInfoList[0].chip == ChipType.CHIP_TC62D722))))
                     {
                         _bSetLowestCapability = false;
 
@@ -274,7 +274,7 @@ namespace Nova.LCT.UI
 
                 // Correction is turned off only when it is on; either way the test points are
                 // shown once, after this reply or after the correction reply.
-                if (lct.LedInf.ChipInfoList[0].coefEnable != CoefEnableType.CoefDisnable)
+                if (lct.LedInf.ChipInfoList[0].coefEnable != CoefEnableType.Disable)
                 {
                     this.DisnnableCoef();//关闭校正
                 }
@@ -412,20 +412,20 @@ namespace Nova.LCT.UI
             {
                 _bSetScanType = true;
 
-                lct.ICtrler.SetScanType(0, ScanType.Scan_16);
+                lct.ICtrler.SetScanType(0, ScanType.S16_Scan);
                 UC_ConfigGuid.OutputDebugInfo("****设置扫描方式16扫");
 
                 // Default map is one line per scan slot. DecodeType11 uses single-bit codes 1, 2,
                 // 4, 8 with the rest 0; DecodeType66 uses the inverted codes 14, 13, 11, 7 with
                 // the rest 15.
                 byte[] scanMap = new byte[16] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15 };
-                if (lct.LedInf.ChipInfoList[0].decode == DecodeType.DecodeType11)
+                if (lct.LedInf.ChipInfoList[0].decode == DecodeType.NonDecodeH)
                 {
                     scanMap[0] = 1; scanMap[1] = 2; scanMap[2] = 4; scanMap[3] = 8;
 
                     for (int i = 4; i < 16; i++) { scanMap[i] = 0; }
                 }
-                else if (lct.LedInf.ChipInfoList[0].decode == DecodeType.DecodeType66)
+                else if (lct.LedInf.ChipInfoList[0].decode == DecodeType.NonDecodeL)
                 {
                     scanMap[0] = 14; scanMap[1] = 13; scanMap[2] = 11; scanMap[3] = 7;
 
@@ -603,8 +603,8 @@ namespace Nova.LCT.UI
 
                 for (byte i = 0; i < lct.LedInf.ChipCount; i++)
                 {
-                    lct.ICtrler.SetAssignerConnect(i, 0,  AssignerConnectType.UsbToPortHandUsbToPortBack, 0);
-                    UC_ConfigGuid.OutputDebugInfo("设置前后八口带载:" + AssignerConnectType.UsbToPortHandUsbToPortBack.ToString());
+                    lct.ICtrler.SetAssignerConnect(i, 0,  AssignerConnectType.UpDown, 0);
+                    UC_ConfigGuid.OutputDebugInfo("设置前后八口带载:" + AssignerConnectType.UpDown.ToString());
 
                     lct.ICtrler.WriteHorizontalTrans(i, HorizontalTransType.HorizontalTrans_0);
                     UC_ConfigGuid.OutputDebugInfo("设置传输方式:" + HorizontalTransType.HorizontalTrans_0.ToString());
@@ -893,7 +893,7 @@ namespace Nova.LCT.UI
 
                 for (byte i = 0; i < lct.LedInf.ChipCount; i++)
                 {
-                    lct.ICtrler.SetEnableCoefs(i, CoefEnableType.CoefDisnable);
+                    lct.ICtrler.SetEnableCoefs(i, CoefEnableType.Disable);
                 }
 
                 UC_ConfigGuid.OutputDebugInfo("****关闭校正");
@@ -1085,7 +1085,7 @@ namespace Nova.LCT.UI
             // Form_AutoSetStep2
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackgroundImage = GuidRes.newLayout;
+            this.BackgroundImage = Properties.Resources.newLayout;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(463, 121);
             this.Controls.Add(this.configGuid_AutomaticParm_OE);

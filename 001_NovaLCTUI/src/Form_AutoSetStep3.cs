@@ -33,6 +33,12 @@ namespace Nova.LCT.UI
         private bool _isParamB;
         // 设置OERGB映射失败标记
         private bool _isSetRGBMapFailed;
+
+        // 各子场时间（由点分布步骤写入，再发送到各控制器）
+        public static byte SubField1_8Time;
+        public static byte SubField1_4Time;
+        public static byte SubField1_2Time;
+        public static byte SubField1Time;
         #endregion
 
         public Form_AutoSetStep3()
@@ -59,7 +65,7 @@ namespace Nova.LCT.UI
                 // a parameter write are pending is counted against the reset.
                 if (_isResetRGBMap)
                 {
-                    if (res != FreamResults.RIGHT)
+                    if (res != FreamResults.OPT_SUCCESS)
                     {
                         _isResetRGBMapFailed = true;
                     }
@@ -97,7 +103,7 @@ namespace Nova.LCT.UI
                 }
                 else if (_isParamA || _isParamB)
                 {
-                    if (res != FreamResults.RIGHT)
+                    if (res != FreamResults.OPT_SUCCESS)
                     {
                         _isSetRGBMapFailed = true;
                     }
@@ -322,7 +328,7 @@ namespace Nova.LCT.UI
             // Form_AutoSetStep3
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackgroundImage = GuidRes.newLayout;
+            this.BackgroundImage = Properties.Resources.newLayout;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(369, 224);
             this.Controls.Add(this.crystalButton_Cancel);

@@ -621,7 +621,7 @@ namespace Nova.LCT.UI
             // Form_AutoSetStep6
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackgroundImage = GuidRes.newLayout;
+            this.BackgroundImage = Properties.Resources.newLayout;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(378, 316);
             this.Controls.Add(this.tableLayoutPanel_Main);

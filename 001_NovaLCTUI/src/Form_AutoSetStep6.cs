@@ -175,7 +175,7 @@ namespace Nova.LCT.UI
         {
             if (_bSetNewScanPara && info == "SetScanlinePara")
             {
-                if (res != FreamResults.Succeed)
+                if (res != FreamResults.OPT_SUCCESS)
                 {
                     _bSetScanParaFailed = true;
                 }

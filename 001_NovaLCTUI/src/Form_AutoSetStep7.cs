@@ -85,7 +85,7 @@ namespace Nova.LCT.UI
             // Replies to other commands, or replies arriving when no send is pending, are ignored.
             if (_bSetScanLinePara && info == "SetScanlinePara")
             {
-                if (res != FreamResults.SUCCESS)
+                if (res != FreamResults.OPT_SUCCESS)
                 {
                     _bSetScanLineParaFailed = true;
                 }
@@ -956,7 +956,7 @@ namespace Nova.LCT.UI
             // Form_AutoSetStep7
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackgroundImage = global::GuidRes.newLayout;
+            this.BackgroundImage = global::Nova.LCT.UI.Properties.Resources.newLayout;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(331, 182);
             this.Controls.Add(this.popButton_Status16);

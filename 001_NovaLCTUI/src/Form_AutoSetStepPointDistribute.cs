@@ -61,7 +61,7 @@ namespace Nova.LCT.UI
                 {
                     // One failed reply from any card marks the whole step as failed, but the
                     // remaining replies are still waited for.
-                    if (res != FreamResults.ProcessSucceed)
+                    if (res != FreamResults.OPT_SUCCESS)
                     {
                         _bSetDistributeFailed = true;
                     }
@@ -381,7 +381,7 @@ namespace Nova.LCT.UI
 
                 // Stores the subfield split in shared static fields of Form_AutoSetStep3, so later
                 // steps see these values.
-                ScannerCapability.DivideSubFieldNumPerRef(tempSc.SubFieldNumPerRef, out Form_AutoSetStep3.SubField1_8Time, out Form_AutoSetStep3.SubField1_4Time, out Form_AutoSetStep3.SubField1_2Time, out Form_AutoSetStep3.SubField1Time);
+                ScannerCapability.DivideSubFieldNumPerRef(tempSc.SubFieldNumPerRef, ref Form_AutoSetStep3.SubField1_8Time, ref Form_AutoSetStep3.SubField1_4Time, ref Form_AutoSetStep3.SubField1_2Time, ref Form_AutoSetStep3.SubField1Time);
                 int timePerField = (tempSc.TotalUnitNumPerSubField - 1) * tempInfo.ShiftClockFrequency;
 
                 string fileName = ConstDefine.APPDATA_PATH + "\\Temp\\NormalOETable.dat";
@@ -680,7 +680,7 @@ namespace Nova.LCT.UI
             // Form_AutoSetStepPointDistribute
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackgroundImage = GuidRes.newLayout;
+            this.BackgroundImage = Properties.Resources.newLayout;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(635, 444);
             this.Controls.Add(this.crystalButton_AutoCreate);

@@ -3,7 +3,7 @@ namespace Nova.LCT.UI
     using Nova.LCT.Communication;
     using Nova.Resource.Language;
     using Nova.Windows.Forms;
-    using LCT.Common;
+    using global::LCT.Common;
     using System;
     using System.Collections;
     using System.Drawing;

@@ -1,8 +1,7 @@
 namespace Nova.LCT.UI
 {
     using CodeVendor.Controls;
-    using DotNetRemoting;
-    using Nova.Codec.KeyCodec.DataFileKeyCodec;
+    using Nova.Codec.KeyCodec;
     using Nova.Control.GuidGrouper;
     using Nova.LCT.Communication;
     using Nova.LCT.Data;
@@ -255,7 +254,7 @@ namespace Nova.LCT.UI
                 this.InitControllerConfigUI();
             }
             //加载表信息有变化
-            if (infoType == TransUpdateType.AssignerLoadType && res != FreamResults.Succeed)
+            if (infoType == TransUpdateType.AssignerLoadType && res != FreamResults.OPT_SUCCESS)
             {
                 // The controller items are removed only when the assigner load type fails; a
                 // successful result leaves them in place.
@@ -263,7 +262,7 @@ namespace Nova.LCT.UI
             }
 
             //刷新通信消息
-            if (res == FreamResults.Succeed)
+            if (res == FreamResults.OPT_SUCCESS)
             {
                 this.dotNetListBox_OperResult.AddItem(this._serverOperator.GetTransferInfo(addr, info, res), Color.Green);
             }
@@ -424,11 +423,11 @@ namespace Nova.LCT.UI
                 (item as Control).ForeColor = Color.Black;
                 item.MoveTextColor = Color.LimeGreen;
                 item.MoveTextFont = new Font("新宋体", 9f, FontStyle.Underline | FontStyle.Bold);
-                item.NormalImage = GuidRes.GuidNode;
-                item.EditImage = GuidRes.edit;
-                item.DealingImage = GuidRes.Doing;
-                item.DoneSucceedImage = GuidRes.Done;
-                item.DoneFailedImage = GuidRes.Alarm;
+                item.NormalImage = Properties.Resources.GuidNode;
+                item.EditImage = Properties.Resources.edit;
+                item.DealingImage = Properties.Resources.Doing;
+                item.DoneSucceedImage = Properties.Resources.Done;
+                item.DoneFailedImage = Properties.Resources.Alarm;
                 // Every item shares one click handler, which finds its address by position in
                 // _controllerItemList.
                 item.ClickLabel += new EventHandler(this.OnController_gdItem_Click);
@@ -721,7 +720,7 @@ namespace Nova.LCT.UI
                     this.guidItem_BasicParam.CurGuidStatus = stepStatus;
                     // Only a FinishSend status from the basic parameter step raises
                     // GuidConfigFinished; other steps never raise it.
-                    if (stepStatus == GuidItem.GuidStatus.FinishSend && _guidConfigFinished != null)
+                    if (stepStatus == GuidItem.GuidStatus.Finished && _guidConfigFinished != null)
                     {
                         _guidConfigFinished(this, new EventArgs());
                     }
@@ -1374,7 +1373,7 @@ namespace Nova.LCT.UI
             // 
             // button_Clear
             // 
-            this.button_Clear.BackgroundImage = GuidRes._120;
+            this.button_Clear.BackgroundImage = Properties.Resources._120;
             this.button_Clear.BackgroundImageLayout = ImageLayout.Stretch;
             this.button_Clear.Location = new Point(415, 384);
             this.button_Clear.Margin = new Padding(0, 3, 0, 3);
@@ -1388,10 +1387,10 @@ namespace Nova.LCT.UI
             // 
             this.GuidItem_LoadProgram.BackColor = Color.Transparent;
             this.GuidItem_LoadProgram.CurGuidStatus = GuidItem.GuidStatus.BeChosen;
-            this.GuidItem_LoadProgram.DealingImage = GuidRes.Doing;
-            this.GuidItem_LoadProgram.DoneFailedImage = GuidRes.Alarm;
-            this.GuidItem_LoadProgram.DoneSucceedImage = GuidRes.Done;
-            this.GuidItem_LoadProgram.EditImage = GuidRes.edit;
+            this.GuidItem_LoadProgram.DealingImage = Properties.Resources.Doing;
+            this.GuidItem_LoadProgram.DoneFailedImage = Properties.Resources.Alarm;
+            this.GuidItem_LoadProgram.DoneSucceedImage = Properties.Resources.Done;
+            this.GuidItem_LoadProgram.EditImage = Properties.Resources.edit;
             this.GuidItem_LoadProgram.Font = new Font("新宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.GuidItem_LoadProgram.GuidBackgroundColor = Color.Transparent;
             this.GuidItem_LoadProgram.IsAutoSize = false;
@@ -1399,7 +1398,7 @@ namespace Nova.LCT.UI
             this.GuidItem_LoadProgram.MoveTextColor = Color.LimeGreen;
             this.GuidItem_LoadProgram.MoveTextFont = new Font("宋体", 9f, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, 134);
             this.GuidItem_LoadProgram.Name = "GuidItem_LoadProgram";
-            this.GuidItem_LoadProgram.NormalImage = GuidRes.GuidNode;
+            this.GuidItem_LoadProgram.NormalImage = Properties.Resources.GuidNode;
             this.GuidItem_LoadProgram.Size = new Size(136, 19);
             this.GuidItem_LoadProgram.TabIndex = 0;
             this.GuidItem_LoadProgram.Text = "系统程序配置";
@@ -1456,10 +1455,10 @@ namespace Nova.LCT.UI
             // guidItem_AssignerInfo
             // 
             this.guidItem_AssignerInfo.CurGuidStatus = GuidItem.GuidStatus.NotGuid;
-            this.guidItem_AssignerInfo.DealingImage = GuidRes.Doing;
-            this.guidItem_AssignerInfo.DoneFailedImage = GuidRes.Alarm;
-            this.guidItem_AssignerInfo.DoneSucceedImage = GuidRes.Done;
-            this.guidItem_AssignerInfo.EditImage = GuidRes.edit;
+            this.guidItem_AssignerInfo.DealingImage = Properties.Resources.Doing;
+            this.guidItem_AssignerInfo.DoneFailedImage = Properties.Resources.Alarm;
+            this.guidItem_AssignerInfo.DoneSucceedImage = Properties.Resources.Done;
+            this.guidItem_AssignerInfo.EditImage = Properties.Resources.edit;
             this.guidItem_AssignerInfo.GuidBackgroundColor = Color.Empty;
             this.guidItem_AssignerInfo.IsAutoSize = false;
             this.guidItem_AssignerInfo.MoveGuidBackgroundColor = Color.Transparent;
