@@ -1,8 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using Nova.Control.GuidGrouper;
-using Nova.LCT.Communication;
 using Nova.LCT.UI;
 using Xunit;
 
@@ -13,28 +12,12 @@ namespace NovaLCT.Tests
     /// </summary>
     public class MainWindowTests
     {
-        internal static IEnumerable<System.Windows.Forms.Control> AllControls(System.Windows.Forms.Control parent)
-        {
-            foreach (System.Windows.Forms.Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (System.Windows.Forms.Control grandChild in AllControls(child))
-                {
-                    yield return grandChild;
-                }
-            }
-        }
-
         [Fact]
         public void Start_CreatesTheSixStepPagesAndOneItemPerController()
         {
-            LCTServerOperator serverOperator = new LCTServerOperator();
-            using (Form mainForm = Program.CreateMainForm(serverOperator, null))
+            using (TestWindow window = new TestWindow())
             {
-                mainForm.Show();
-                Application.DoEvents();
-
-                List<System.Windows.Forms.Control> controls = AllControls(mainForm).ToList();
+                List<System.Windows.Forms.Control> controls = TestWindow.All(window.MainForm).ToList();
                 Assert.Single(controls.OfType<ConfigGuid_ProgramCtrl>());
                 Assert.Single(controls.OfType<ConfigGuid_ModuleAutoSetting>());
                 Assert.Single(controls.OfType<ConfigGuid_ScannerInfo>());
@@ -42,10 +25,21 @@ namespace NovaLCT.Tests
                 Assert.Single(controls.OfType<ConfigGuid_Controller>());
                 Assert.Single(controls.OfType<ConfigGuid_SystemParam>());
 
-                SingleGuidGrouper controllerGroup = controls.OfType<SingleGuidGrouper>().Single(g => g.Name == "grouper_Controller");
-                List<GuidItem> items = AllControls(controllerGroup).OfType<GuidItem>().ToList();
-                Assert.Equal(2, serverOperator.LedInf.ChipCount);
+                SingleGuidGrouper controllerGroup = window.Find<SingleGuidGrouper>("grouper_Controller");
+                List<GuidItem> items = TestWindow.All(controllerGroup).OfType<GuidItem>().ToList();
+                Assert.Equal(2, window.Operator.LedInf.ChipCount);
                 Assert.Equal(new[] { "控制器0带载信息", "控制器1带载信息" }, items.Select(i => i.Text));
+            }
+        }
+
+        [Fact]
+        public void Finish_WithNoController_SaysSoAndSendsNothing()
+        {
+            using (TestWindow window = new TestWindow(Path.Combine(Path.GetTempPath(), "no-such-controllers.xml")))
+            {
+                window.Click(window.Find<Nova.Control.CrystalButton>("crystalButton_Finish"));
+                Assert.True(window.WaitFor(() => window.Messages.Count == 1));
+                Assert.Equal("当前无控制系统!", window.Messages[0]);
             }
         }
     }
