@@ -539,30 +539,27 @@ namespace Nova.Control.Grid
             }
         }
 
+        /// <summary>
+        /// A left click on a free cell records it (PointDrawedEvent); then the mouse-down goes on
+        /// to DisPlayRegionMouseDown, so its handlers see the grid with the click taken in (the
+        /// click that draws the last point already finds the table complete).
+        /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
             this.Focus();
-            if (DisPlayRegionMouseDown != null)
-            {
-                DisPlayRegionMouseDown(this, e);
-            }
-            if (e.Button != MouseButtons.Left)
-            {
-                return;
-            }
             Point cell = HitCell(e.Location);
-            if (cell.X < 0)
-            {
-                return;
-            }
-            if (AddPoint(cell))
+            if (e.Button == MouseButtons.Left && cell.X >= 0 && AddPoint(cell))
             {
                 Invalidate();
                 if (PointDrawedEvent != null)
                 {
                     PointDrawedEvent(cell.X, cell.Y);
                 }
+            }
+            if (DisPlayRegionMouseDown != null)
+            {
+                DisPlayRegionMouseDown(this, e);
             }
         }
 

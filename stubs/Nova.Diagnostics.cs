@@ -15,15 +15,5 @@ namespace Nova.Diagnostics
             _filePath = filePath;
             _bAppend = bAppend;
         }
-
-        public string FilePath
-        {
-            get { return _filePath; }
-        }
-
-        public bool IsAppend
-        {
-            get { return _bAppend; }
-        }
     }
 }

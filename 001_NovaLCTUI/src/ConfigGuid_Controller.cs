@@ -418,7 +418,7 @@ namespace Nova.LCT.UI
         #region 控制器列表控制
         //静态内容，页面上需要动态送
         public static string CtrllerName = "控制器";
-        private BindingSource _ctrllerListSource = new BindingSource();           //绑定数据源 
+        private BindingSource _ctrllerListSource = new BindingSource(typeof(ControllerIndexData), "");           //绑定数据源 
 
         //分布视图控制器
         private List<Rectangle> _rtRectList = new List<Rectangle>();            //控制器分布矩形

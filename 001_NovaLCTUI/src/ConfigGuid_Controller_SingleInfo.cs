@@ -668,6 +668,7 @@ namespace Nova.LCT.UI
             {
                 if ((this._curChipInfo != null) && (this._curChipInfo.addr == addr))
                 {
+                    this.UpdateControls(addr);
                     // These four replies belong to one scan-board setup. The step is reported only
                     // when the last one, SetAssignerConnect, arrives. A failure in any earlier
                     // reply is remembered in _isSetScanColRowHasFailed.
@@ -932,7 +933,7 @@ namespace Nova.LCT.UI
             int controllerWidth;
             int controllerHeight;
             byte scannerCols = 0;
-            byte scannerRows = 0;
+            int scannerRows = 0;
             AssignerConnectType assignerConnectType;
             int first8Rows = 0;
             int totalPixelRows = 0;
@@ -944,7 +945,7 @@ namespace Nova.LCT.UI
             {
                 assignerConnectType = AssignerConnectType.Auto;
                 scannerCols = Convert.ToByte(this._lrAssignerConfig.ScannerCols);
-                scannerRows = Convert.ToByte(this._lrAssignerConfig.ScannerRows);
+                scannerRows = this._lrAssignerConfig.ScannerRows;
             }
             else
             {
@@ -975,9 +976,7 @@ namespace Nova.LCT.UI
                 // still counts as a whole row.
                 int last8ScannerRows = this._udAssingerConfig.Last8PixelRows % scannerRowPixel == 0 ? this._udAssingerConfig.Last8PixelRows / scannerRowPixel : this._udAssingerConfig.Last8PixelRows / scannerRowPixel + 1;
                 totalPixelRows = this._udAssingerConfig.First8PixelRows + this._udAssingerConfig.Last8PixelRows;
-                // The byte cast wraps any sum over 255 rather than failing, so the range check
-                // below sees the wrapped value and not the real count.
-                scannerRows = (byte)(first8ScannerRows + last8ScannerRows);
+                scannerRows = first8ScannerRows + last8ScannerRows;
             }
             #endregion
 
@@ -1034,7 +1033,7 @@ namespace Nova.LCT.UI
             // The order matters: the size first, then assigner info, then connect. The reply
             // handler treats the SetAssignerConnect reply as the end of the batch.
             this._serverOperator.SetControllerSize(this._curChipInfo.addr, controllerWidth, controllerHeight);
-            this._serverOperator.ICtrler.SetAssignerInfo(this._curChipInfo.addr, 0, scannerCols, scannerRows);
+            this._serverOperator.ICtrler.SetAssignerInfo(this._curChipInfo.addr, 0, scannerCols, (byte)scannerRows);
             this._serverOperator.ICtrler.SetAssignerConnect(this._curChipInfo.addr, 0, assignerConnectType, first8Rows);
             if (assignerConnectType == AssignerConnectType.Auto)
             {

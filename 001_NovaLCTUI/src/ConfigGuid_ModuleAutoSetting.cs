@@ -141,6 +141,8 @@ namespace Nova.LCT.UI
             {
                 return;
             }
+            //没有第5步：每次智能设置都从默认的扫描线顺序开始，不用上次留下的扫描线参数
+            Form_AutoSetStep5.OutputScanPara(null);
             OpenStep(0);
         }
 

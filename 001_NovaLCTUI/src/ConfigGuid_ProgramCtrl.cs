@@ -425,10 +425,11 @@ namespace Nova.LCT.UI
                     {
                         return;
                     }
+                    int selProgramIndex = UC_ConfigGuid.GuidSysInf.SelProgramIndex;
                     this.comboBox_Program.SelectedIndex = 0;
-                    if (UC_ConfigGuid.GuidSysInf.SelProgramIndex < this.comboBox_Program.Items.Count)
+                    if (selProgramIndex < this.comboBox_Program.Items.Count)
                     {
-                        this.comboBox_Program.SelectedIndex = UC_ConfigGuid.GuidSysInf.SelProgramIndex;
+                        this.comboBox_Program.SelectedIndex = selProgramIndex;
                     }
                     else
                     {

@@ -21,7 +21,7 @@ namespace Nova.LCT.UI
 
         /// <summary>
         /// 创建主窗体：UC_ConfigGuid承载于窗体中，服务的回复交给UpdateControl；
-        /// 给出语言文件时，在配置向导加载（各步骤页面创建）后更新语言
+        /// 配置向导加载（各步骤页面创建）后更新语言，未给出语言文件时用内置的中文
         /// </summary>
         public static Form CreateMainForm(LCTServerOperator serverOperator, string lanFileName)
         {
@@ -32,10 +32,7 @@ namespace Nova.LCT.UI
             configGuid.Dock = DockStyle.Fill;
             mainForm.Controls.Add(configGuid);
             serverOperator.ReplyReceived += configGuid.UpdateControl;
-            if (!string.IsNullOrEmpty(lanFileName))
-            {
-                configGuid.Load += delegate { configGuid.UpdateLanguage(lanFileName); };
-            }
+            configGuid.Load += delegate { configGuid.UpdateLanguage(lanFileName ?? ""); };
             return mainForm;
         }
     }
