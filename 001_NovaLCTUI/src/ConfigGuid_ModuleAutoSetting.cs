@@ -187,6 +187,8 @@ namespace Nova.LCT.UI
                 default:
                     Form_AutoSetStepPointDistribute pointDistribute = new Form_AutoSetStepPointDistribute();
                     pointDistribute.ScanLineArray = scanLinePara;
+                    // 扫描类型步骤不在向导中：扫描点间隔沿用控制器当前的点间隔
+                    Form_AutoSetStep4.stc_scanInterval = ServerOper.LedInf.ChipInfoList[0].PointInterval;
                     return pointDistribute;
             }
         }

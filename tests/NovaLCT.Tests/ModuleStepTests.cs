@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using LCT.Common;
 using Nova.Control;
 using Nova.Control.GuidGrouper;
+using Nova.LCT.Communication;
 using Nova.LCT.UI;
 using Xunit;
 
@@ -185,6 +186,10 @@ namespace NovaLCT.Tests
                 Assert.True(window.WaitFor(() => ModuleStatus(window) == GuidItem.GuidStatus.Finished));
                 Assert.True(pointDistribute.IsDisposed);
                 Assert.Empty(window.Messages);
+                // The scan interval goes out from the controllers' point interval.
+                ChipInfo chip = window.Operator.LedInf.ChipInfoList[1];
+                Assert.NotEqual(0, chip.ScanInterval);
+                Assert.Equal(LCTServerOperator.GetScanInterval(Form_AutoSetStep1.stc_CascadeType, chip.PointInterval, chip.controllerInfo.modColsInScanner), chip.ScanInterval);
             }
         }
 
