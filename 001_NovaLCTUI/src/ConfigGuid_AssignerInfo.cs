@@ -22,6 +22,7 @@ namespace Nova.LCT.UI
         private bool _isSetTransHasFailed = false;  // 是否设置传输类型的过程中失败过
         private bool _isSetConnectedType = false;           // 是否正在设置分配器级连类型
         private bool _isSetConnectedTypeFailed = false;     // 是否设置分配器级连类型的过程中失败
+        private bool _isSetLeftRight = false;               // 正在设置的级连类型是否为左右
 
         private LCTServerOperator _serverOperator = null;
 
@@ -137,9 +138,9 @@ namespace Nova.LCT.UI
                     }
                     if (_isSetConnectedType)
                     {// 正在修改分配器级连
-                        // Both the distributor-connect click and the up/down click end in SetSize
-                        // per chip, so completion is only declared when the last chip's SetSize
-                        // arrives. Every listed reply, including SetAssignerConnect and
+                        // The up/down click ends in SetSize per chip and the left/right click in
+                        // SetAssignerConnect, so completion is only declared when the last chip's
+                        // closing reply arrives. Every listed reply, including SetAssignerConnect and
                         // WriteScannerAlignment, can mark the batch failed, and one failure stays
                         // recorded until the next click clears the flag.
                         if (info == "SetAssignerConnect" || info == "WriteHorizontalTrans" || info == "WriteScannerAlignment" || info == "SetMaxWidth" || info == "SetSize")
@@ -153,7 +154,7 @@ namespace Nova.LCT.UI
                             if (info == "WriteHorizontalTrans")
                                 SendWidthAndHeight(addr);
 
-                            if (addr == _serverOperator.LedInf.ChipCount - 1 && info == "SetSize")
+                            if (addr == _serverOperator.LedInf.ChipCount - 1 && info == (_isSetLeftRight ? "SetAssignerConnect" : "SetSize"))
                             {// 最后一个芯片
                                 _isSetConnectedType = false;
                                 if (GuidOperResEvent != null)
@@ -325,11 +326,12 @@ namespace Nova.LCT.UI
             }
             _isSetConnectedType = true;
             _isSetConnectedTypeFailed = false;
+            _isSetLeftRight = true;
             for (byte chipAddr = 0; chipAddr < _serverOperator.LedInf.ChipCount; chipAddr++)
             {
                 // Choosing left/right writes a connect height of 0 and sends no transmission or
-                // alignment settings. Chips answer only with SetAssignerConnect here, so no
-                // SetSize reply closes the batch and the flag stays set.
+                // alignment settings. Chips answer only with SetAssignerConnect here, so the last
+                // chip's SetAssignerConnect reply closes the batch.
                 _serverOperator.ICtrler.SetAssignerConnect(chipAddr, 0, AssignerConnectType.Auto, 0);
             }
         }
@@ -342,6 +344,7 @@ namespace Nova.LCT.UI
             }
             _isSetConnectedType = true;
             _isSetConnectedTypeFailed = false;
+            _isSetLeftRight = false;
             AssignerConnectType connType;
             int connHeight;
             int chipHeight;

@@ -1819,9 +1819,6 @@ namespace Nova.LCT.UI
 
 			if (this._serverOperator != null && _serverOperator.IsHasChips())
 			{
-				_isConfigScanner = true;
-				_isConfigScannerFailed = false;
-
 				byte modPixCols = _serverOperator.LedInf.ChipInfoList[0].controllerInfo.pixColsInMod;
 				byte modPixRows = _serverOperator.LedInf.ChipInfoList[0].controllerInfo.pixRowsInMod;
 				byte controllerModCols = (byte)numericUpDown_ModCols.Value;
@@ -1897,6 +1894,9 @@ namespace Nova.LCT.UI
 						return;
 					}
 				}
+
+				_isConfigScanner = true;
+				_isConfigScannerFailed = false;
 
 				int nLightTime = 0;
 

@@ -145,6 +145,24 @@ namespace NovaLCT.Tests
         }
 
         [Fact]
+        public void AssignerStep_LeftRight_IsDoneOnTheLastControllersConnectReply()
+        {
+            using (TestWindow window = new TestWindow())
+            {
+                ConfigGuid_AssignerInfo page = OpenAssignerStep(window);
+                window.Click(In<RadioButton>(page, "radioButton_LR"));
+
+                GuidItem item = window.Find<GuidItem>("guidItem_AssignerInfo");
+                Assert.True(window.WaitFor(() => item.CurGuidStatus == GuidItem.GuidStatus.Finished));
+                // the batch is closed: the controller step's size of the last controller leaves the item
+                item.CurGuidStatus = GuidItem.GuidStatus.NotGuid;
+                window.Operator.ICtrler.SetSize(1, 256, 128);
+                window.Pump(300);
+                Assert.Equal(GuidItem.GuidStatus.NotGuid, item.CurGuidStatus);
+            }
+        }
+
+        [Fact]
         public void AssignerStep_Direction_WhenAControllerCannotBeSized_ShowsFailed()
         {
             // Controller 1 has no module size: its scan board is 0 wide, so its new size is refused.

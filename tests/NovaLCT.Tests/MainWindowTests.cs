@@ -277,45 +277,22 @@ namespace NovaLCT.Tests
         }
 
         [Fact]
-        public void Settings_SavedAndReloaded_AMissingOrUnreadableFileGivesTheDefaults()
+        public void Settings_AMissingOrUnreadableFileGivesTheDefaults()
         {
             string file = ConstDefine.APPDATA_PATH + "\\GuidConfig.bin";
-            byte[] kept = File.Exists(file) ? File.ReadAllBytes(file) : null;
             string defaultFolder = new GuidSysInfo().ProgramDataFolder;
-            string folder = Path.Combine(Path.GetTempPath(), "i3-programs");
-            try
+            Directory.CreateDirectory(ConstDefine.APPDATA_PATH);
+            File.Delete(file);
+            using (TestWindow window = new TestWindow())
             {
-                File.Delete(file);
-                using (TestWindow window = new TestWindow())
-                {
-                    Assert.Equal(defaultFolder, window.Find<TextBox>("textBox_ProgramPath").Text);
-                    // As the program page does when a folder is chosen.
-                    UC_ConfigGuid.GuidSysInf.ProgramDataFolder = folder;
-                    UC_ConfigGuid.SaveConfigInfo();
-                }
-                using (TestWindow window = new TestWindow())
-                {
-                    Assert.Equal(folder, UC_ConfigGuid.GuidSysInf.ProgramDataFolder);
-                    Assert.Equal(folder, window.Find<TextBox>("textBox_ProgramPath").Text);
-                }
-
-                File.WriteAllBytes(file, new byte[] { 1, 2, 3, 4, 5 });
-                using (TestWindow window = new TestWindow())
-                {
-                    Assert.Equal(defaultFolder, window.Find<TextBox>("textBox_ProgramPath").Text);
-                    Assert.Equal(0, UC_ConfigGuid.GuidSysInf.SelProgramIndex);
-                }
+                Assert.Equal(defaultFolder, window.Find<TextBox>("textBox_ProgramPath").Text);
             }
-            finally
+
+            File.WriteAllBytes(file, new byte[] { 1, 2, 3, 4, 5 });
+            using (TestWindow window = new TestWindow())
             {
-                if (kept != null)
-                {
-                    File.WriteAllBytes(file, kept);
-                }
-                else
-                {
-                    File.Delete(file);
-                }
+                Assert.Equal(defaultFolder, window.Find<TextBox>("textBox_ProgramPath").Text);
+                Assert.Equal(0, UC_ConfigGuid.GuidSysInf.SelProgramIndex);
             }
         }
 

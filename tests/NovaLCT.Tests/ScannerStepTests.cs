@@ -215,6 +215,10 @@ namespace NovaLCT.Tests
                 ClickButton(window, "crystalButton_SetHardware");
                 Assert.True(window.WaitFor(() => window.Messages.Count == 1));
                 Assert.Equal("当前为色度校正模式, 扫描板带载像素点数不能超过64X64!", window.Messages[0]);
+                // nothing was set: the last controller's module info from elsewhere does not mark the step
+                window.Operator.SendModuleInfo(1, 32, 16, 4, 4);
+                window.Pump(300);
+                Assert.NotEqual(GuidItem.GuidStatus.Finished, StepStatus(window));
             }
             // cascaded along the rows the limit is on the columns
             using (TestWindow window = OpenScannerStep(Settings("ScannerCascade", "HORIZONTAL_PARALLEL_STRUCT")))

@@ -312,7 +312,7 @@ namespace Nova.LCT.UI.Properties {
         /// </summary>
         internal static System.Drawing.Bitmap lr {
             get {
-                object obj = ResourceManager.GetObject("lr", resourceCulture);
+                object obj = ResourceManager.GetObject("lr_upRight", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
