@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 using LCT.Common;
@@ -37,8 +36,6 @@ namespace Nova.LCT.UI
         private string _strLangFile = "";
         private SmartSetForm _curStepForm = null;
         private int _curStepIndex = -1;
-        private Nova.Control.CrystalButton crystalButton_SmartSet;
-        private Label label_Notice;
         #endregion
 
         #region 属性
@@ -240,25 +237,41 @@ namespace Nova.LCT.UI
         }
         #endregion
 
+        #region 组件设计器生成的代码
+
         private void InitializeComponent()
         {
+            this.label_Notice = new System.Windows.Forms.Label();
             this.crystalButton_SmartSet = new Nova.Control.CrystalButton();
-            this.label_Notice = new Label();
             this.SuspendLayout();
-            this.label_Notice.Location = new Point(20, 20);
+            // 
+            // label_Notice
+            // 
+            this.label_Notice.Location = new System.Drawing.Point(20, 20);
             this.label_Notice.Name = "label_Notice";
-            this.label_Notice.Size = new Size(400, 40);
+            this.label_Notice.Size = new System.Drawing.Size(400, 40);
             this.label_Notice.Text = "按智能设置向导逐步设置模块参数、OE极性、RGB映射、扫描线和走线表。";
-            this.crystalButton_SmartSet.Location = new Point(20, 70);
+            // 
+            // crystalButton_SmartSet
+            // 
+            this.crystalButton_SmartSet.Location = new System.Drawing.Point(20, 70);
             this.crystalButton_SmartSet.Name = "crystalButton_SmartSet";
-            this.crystalButton_SmartSet.Size = new Size(120, 28);
+            this.crystalButton_SmartSet.Size = new System.Drawing.Size(120, 28);
             this.crystalButton_SmartSet.Text = "智能设置";
-            this.crystalButton_SmartSet.Click += new EventHandler(this.crystalButton_SmartSet_Click);
+            this.crystalButton_SmartSet.Click += new System.EventHandler(this.crystalButton_SmartSet_Click);
+            // 
+            // ConfigGuid_ModuleAutoSetting
+            // 
             this.Controls.Add(this.label_Notice);
             this.Controls.Add(this.crystalButton_SmartSet);
             this.Name = "ConfigGuid_ModuleAutoSetting";
-            this.Size = new Size(460, 320);
+            this.Size = new System.Drawing.Size(460, 320);
             this.ResumeLayout(false);
         }
+
+        #endregion
+
+        private System.Windows.Forms.Label label_Notice;
+        private Nova.Control.CrystalButton crystalButton_SmartSet;
     }
 }
