@@ -215,9 +215,5 @@ namespace LCT.Common
         public float GammaR = 2.8f;
         public float GammaG = 2.8f;
         public float GammaB = 2.8f;
-
-        public GammaParam()
-        {
-        }
     }
 }

@@ -31,19 +31,13 @@ namespace Nova.LCT.GigabitSystem.Common.LedCtrller
             get { return _updatingProgram; }
         }
 
-        /// <summary>最后写入的 FPGA 下载结束标志.</summary>
-        public byte DownloadFpgaOver
-        {
-            get { return _downloadFpgaOver; }
-        }
-
         private static bool IsDefined<T>(T value)
         {
             return Enum.IsDefined(typeof(T), value);
         }
 
         /// <summary>读文件内容; 文件不存在或为空时返回 null.</summary>
-        private static byte[] ReadFile(string fileName)
+        internal static byte[] ReadFile(string fileName)
         {
             if (string.IsNullOrEmpty(fileName) || !File.Exists(fileName))
             {

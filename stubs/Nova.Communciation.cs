@@ -23,11 +23,6 @@ namespace Nova.Communciation.ControllerFrame
             Info = info;
             Result = result;
         }
-
-        public override string ToString()
-        {
-            return Addr + ":" + Info + ":" + Result;
-        }
     }
 }
 

@@ -37,7 +37,7 @@ namespace Nova.Control.AutoLableGrouper
         public int LableWidth
         {
             get { return _lableWidth; }
-            set { _lableWidth = Math.Max(1, value); FitSize(); }
+            set { _lableWidth = value; FitSize(); }
         }
 
         /// <summary>文字字体；null 时用 Font</summary>
@@ -109,88 +109,46 @@ namespace Nova.Control.AutoLableGrouper
 
         private int _aLeftLocation;
         private int _autoLableInterval = 2;
-        private bool _arranging;
+        private readonly Action _arrangeLables;
 
         public SingleAutoLableGrouper()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer, true);
+            _arrangeLables = StackLayout.Attach(this, ArrangeLables);
         }
 
         /// <summary>标签的左边距</summary>
         public int ALeftLocation
         {
             get { return _aLeftLocation; }
-            set { _aLeftLocation = Math.Max(0, value); ArrangeLables(); }
+            set { _aLeftLocation = value; _arrangeLables(); }
         }
 
         /// <summary>相邻标签的间距</summary>
         public int AutoLableInterval
         {
             get { return _autoLableInterval; }
-            set { _autoLableInterval = Math.Max(0, value); ArrangeLables(); }
-        }
-
-        protected override void OnControlAdded(ControlEventArgs e)
-        {
-            base.OnControlAdded(e);
-            e.Control.SizeChanged += OnLableSizeChanged;
-            ArrangeLables();
-        }
-
-        protected override void OnControlRemoved(ControlEventArgs e)
-        {
-            base.OnControlRemoved(e);
-            e.Control.SizeChanged -= OnLableSizeChanged;
-            ArrangeLables();
-        }
-
-        private void OnLableSizeChanged(object sender, EventArgs e)
-        {
-            ArrangeLables();
-        }
-
-        protected override void OnResize(EventArgs eventargs)
-        {
-            base.OnResize(eventargs);
-            ArrangeLables();
-        }
-
-        protected override void OnLayout(LayoutEventArgs levent)
-        {
-            base.OnLayout(levent);
-            ArrangeLables();
+            set { _autoLableInterval = value; _arrangeLables(); }
         }
 
         private void ArrangeLables()
         {
-            if (_arranging)
+            int available = Width - _aLeftLocation - RightSpace;
+            int y = 0;
+            foreach (System.Windows.Forms.Control c in Controls)
             {
-                return;
-            }
-            _arranging = true;
-            try
-            {
-                int available = Width - _aLeftLocation - RightSpace;
-                int y = 0;
-                foreach (System.Windows.Forms.Control c in Controls)
+                AutoLable_NoLoc lable = c as AutoLable_NoLoc;
+                if (lable != null)
                 {
-                    AutoLable_NoLoc lable = c as AutoLable_NoLoc;
-                    if (lable != null)
-                    {
-                        lable.SetAvailableWidth(available);
-                    }
-                    c.Location = new Point(_aLeftLocation, y);
-                    y += c.Height + _autoLableInterval;
+                    lable.SetAvailableWidth(available);
                 }
-                int height = Controls.Count > 0 ? y - _autoLableInterval + BottomSpace : BottomSpace;
-                if (Height != height)
-                {
-                    Height = height;
-                }
+                c.Location = new Point(_aLeftLocation, y);
+                y += c.Height + _autoLableInterval;
             }
-            finally
+            int height = Controls.Count > 0 ? y - _autoLableInterval + BottomSpace : BottomSpace;
+            if (Height != height)
             {
-                _arranging = false;
+                Height = height;
             }
         }
     }
@@ -239,7 +197,7 @@ namespace Nova.Control.AutoLableGrouper
         public int Space
         {
             get { return _space; }
-            set { _space = Math.Max(0, value); ArrangeGrouper(); Invalidate(); }
+            set { _space = value; ArrangeGrouper(); Invalidate(); }
         }
 
         public Color TitleColor
@@ -343,12 +301,12 @@ namespace Nova.Control.AutoLableGrouper
         private const int Gap = 2;
 
         private Color _containerBorderColor = Color.Black;
-        private bool _arranging;
 
         public AutoLabelGrouperContainer()
         {
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer
                      | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
+            StackLayout.Attach(this, ArrangeChildren);
         }
 
         public Color ContainerBorderColor
@@ -357,65 +315,22 @@ namespace Nova.Control.AutoLableGrouper
             set { _containerBorderColor = value; Invalidate(); }
         }
 
-        protected override void OnControlAdded(ControlEventArgs e)
-        {
-            base.OnControlAdded(e);
-            e.Control.SizeChanged += OnChildSizeChanged;
-            ArrangeChildren();
-        }
-
-        protected override void OnControlRemoved(ControlEventArgs e)
-        {
-            base.OnControlRemoved(e);
-            e.Control.SizeChanged -= OnChildSizeChanged;
-            ArrangeChildren();
-        }
-
-        private void OnChildSizeChanged(object sender, EventArgs e)
-        {
-            ArrangeChildren();
-        }
-
-        protected override void OnResize(EventArgs eventargs)
-        {
-            base.OnResize(eventargs);
-            ArrangeChildren();
-        }
-
-        protected override void OnLayout(LayoutEventArgs levent)
-        {
-            base.OnLayout(levent);
-            ArrangeChildren();
-        }
-
         private void ArrangeChildren()
         {
-            if (_arranging)
+            int width = Math.Max(1, Width - 2 * Gap);
+            int y = Gap;
+            foreach (System.Windows.Forms.Control c in Controls)
             {
-                return;
-            }
-            _arranging = true;
-            try
-            {
-                int width = Math.Max(1, Width - 2 * Gap);
-                int y = Gap;
-                foreach (System.Windows.Forms.Control c in Controls)
+                c.Location = new Point(Gap, y);
+                if (c.Width != width)
                 {
-                    c.Location = new Point(Gap, y);
-                    if (c.Width != width)
-                    {
-                        c.Width = width;
-                    }
-                    y += c.Height + Gap;
+                    c.Width = width;
                 }
-                if (Height != y)
-                {
-                    Height = y;
-                }
+                y += c.Height + Gap;
             }
-            finally
+            if (Height != y)
             {
-                _arranging = false;
+                Height = y;
             }
         }
 
@@ -429,6 +344,40 @@ namespace Nova.Control.AutoLableGrouper
                     e.Graphics.DrawRectangle(p, 0, 0, Width - 1, Height - 1);
                 }
             }
+        }
+    }
+
+    /// <summary>
+    /// 自上而下排列子控件的容器共用的排列时机：子控件加入、移除或改变大小，容器改变大小或布局时调用 arrange；
+    /// arrange 本身引起的这些事件不再重入。返回同样不重入的排列方法，供属性改变时调用。
+    /// </summary>
+    internal static class StackLayout
+    {
+        internal static Action Attach(System.Windows.Forms.Control owner, Action arrange)
+        {
+            bool arranging = false;
+            Action run = () =>
+            {
+                if (arranging)
+                {
+                    return;
+                }
+                arranging = true;
+                try
+                {
+                    arrange();
+                }
+                finally
+                {
+                    arranging = false;
+                }
+            };
+            EventHandler changed = (sender, e) => run();
+            owner.ControlAdded += (sender, e) => { e.Control.SizeChanged += changed; run(); };
+            owner.ControlRemoved += (sender, e) => { e.Control.SizeChanged -= changed; run(); };
+            owner.Resize += changed;
+            owner.Layout += (sender, e) => run();
+            return run;
         }
     }
 }

@@ -37,7 +37,7 @@ namespace Nova.Control.Button
         public int BorderLineWidth
         {
             get { return _borderLineWidth; }
-            set { _borderLineWidth = Math.Max(0, value); Invalidate(); }
+            set { _borderLineWidth = value; Invalidate(); }
         }
 
         public Color LightShadowColor

@@ -22,44 +22,13 @@ using System.Windows.Forms;
 namespace Nova.Control.Grid
 {
     /// <summary>
-    /// 模块扫描类型; 数值与 LCT.Common.ScanType 相同 (扫描行数 - 1).
+    /// 模块扫描类型; 数值与 LCT.Common.ScanType 相同 (扫描行数 - 1), 由它按数值转换而来.
+    /// 只有不表示扫描行数的两个值有名字.
     /// </summary>
     public enum LEDType
     {
-        Scan_1 = 0,
-        Scan_2,
-        Scan_3,
-        Scan_4,
-        Scan_5,
-        Scan_6,
-        Scan_7,
-        Scan_8,
-        Scan_9,
-        Scan_10,
-        Scan_11,
-        Scan_12,
-        Scan_13,
-        Scan_14,
-        Scan_15,
-        Scan_16,
-        Scan_17,
-        Scan_18,
-        Scan_19,
-        Scan_20,
-        Scan_21,
-        Scan_22,
-        Scan_23,
-        Scan_24,
-        Scan_25,
-        Scan_26,
-        Scan_27,
-        Scan_28,
-        Scan_29,
-        Scan_30,
-        Scan_31,
-        Scan_32,
-        Virtual,
-        ScanCount,
+        ScanCount = 16,
+        Virtual = 17,
     }
 
     /// <summary>
@@ -86,7 +55,6 @@ namespace Nova.Control.Grid
         private int _rows = 0;
         private int _scanCount = 1;
         private GroupType _groupType = GroupType.Group_88;
-        private LEDType _ledType = LEDType.Scan_1;
 
         // Clicked cells in order: first the points of the first scan, then the first point of
         // scans 1 .. scanCount-1.
@@ -135,21 +103,21 @@ namespace Nova.Control.Grid
         public int ModuleWidth
         {
             get { return _moduleWidth; }
-            set { _moduleWidth = Math.Max(4, value); UpdateScrollSize(); }
+            set { _moduleWidth = value; UpdateScrollSize(); }
         }
 
         /// <summary>格子高 (像素).</summary>
         public int ModuleHeight
         {
             get { return _moduleHeight; }
-            set { _moduleHeight = Math.Max(4, value); UpdateScrollSize(); }
+            set { _moduleHeight = value; UpdateScrollSize(); }
         }
 
         public Color LineColor { get { return _lineColor; } set { _lineColor = value; Invalidate(); } }
-        public float LineWidth { get { return _lineWidth; } set { _lineWidth = Math.Max(0f, value); Invalidate(); } }
+        public float LineWidth { get { return _lineWidth; } set { _lineWidth = value; Invalidate(); } }
         /// <summary>相邻走线点之间连线的颜色.</summary>
         public Color ConnectLineColor { get { return _connectLineColor; } set { _connectLineColor = value; Invalidate(); } }
-        public float ConnectLineWidth { get { return _connectLineWidth; } set { _connectLineWidth = Math.Max(0f, value); Invalidate(); } }
+        public float ConnectLineWidth { get { return _connectLineWidth; } set { _connectLineWidth = value; Invalidate(); } }
         /// <summary>模块格子区域的底色.</summary>
         public Color DrawRegionBackColor { get { return _drawRegionBackColor; } set { _drawRegionBackColor = value; Invalidate(); } }
         /// <summary>模块以外 (不可走线) 区域的颜色.</summary>
@@ -183,7 +151,7 @@ namespace Nova.Control.Grid
         /// <summary>是否在每个格子中画灯点.</summary>
         public bool IsNeedDrawPoint { get { return _isNeedDrawPoint; } set { _isNeedDrawPoint = value; Invalidate(); } }
         /// <summary>鼠标滚轮每单位 (一格 = 120) 滚动的像素数.</summary>
-        public int MouseWheelUnitPixels { get { return _mouseWheelUnitPixels; } set { _mouseWheelUnitPixels = Math.Max(1, value); } }
+        public int MouseWheelUnitPixels { get { return _mouseWheelUnitPixels; } set { _mouseWheelUnitPixels = value; } }
         #endregion
 
         #region 模块信息与查询
@@ -195,7 +163,6 @@ namespace Nova.Control.Grid
             _cols = Math.Max(0, pixCols);
             _rows = Math.Max(0, pixRows);
             _groupType = groupType;
-            _ledType = ledType;
             int scan = (int)ledType + 1;
             // Virtual and the count marker carry no scan count; they are drawn as one scan.
             if (ledType == LEDType.Virtual || ledType == LEDType.ScanCount || scan < 1)

@@ -2,11 +2,11 @@
 // (GuidItem with its five status images, SingleGuidGrouper stacking its items, GuidGroupContainer
 // stacking the groupers), written from UC_ConfigGuid.cs and the pages that report step states.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using CodeVendor.Controls;
+using Nova.Control.AutoLableGrouper;
 
 namespace Nova.Control.GuidGrouper
 {
@@ -298,7 +298,7 @@ namespace Nova.Control.GuidGrouper
     /// SingleGuidGrouper 中的步骤项集合：项目就是分组框的 GuidItem 子控件，
     /// 因此直接加入 Controls 的项目和经集合加入的项目是同一批。
     /// </summary>
-    public class GuidItemCollection : IEnumerable<GuidItem>
+    public class GuidItemCollection
     {
         private readonly SingleGuidGrouper _owner;
 
@@ -307,23 +307,9 @@ namespace Nova.Control.GuidGrouper
             _owner = owner;
         }
 
-        public int Count
-        {
-            get { return Items().Count; }
-        }
-
-        public GuidItem this[int index]
-        {
-            get { return Items()[index]; }
-        }
-
         /// <summary>加入一项：成为分组框的子控件并排到最后</summary>
         public void Add(GuidItem item)
         {
-            if (item == null)
-            {
-                throw new ArgumentNullException("item");
-            }
             _owner.Controls.Add(item);
         }
 
@@ -336,7 +322,7 @@ namespace Nova.Control.GuidGrouper
             }
         }
 
-        private List<GuidItem> Items()
+        internal List<GuidItem> Items()
         {
             List<GuidItem> list = new List<GuidItem>();
             foreach (System.Windows.Forms.Control c in _owner.Controls)
@@ -348,16 +334,6 @@ namespace Nova.Control.GuidGrouper
                 }
             }
             return list;
-        }
-
-        public IEnumerator<GuidItem> GetEnumerator()
-        {
-            return Items().GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 
@@ -372,11 +348,12 @@ namespace Nova.Control.GuidGrouper
         private const int BottomSpace = 4;
 
         private readonly GuidItemCollection _guidItemCollection;
-        private bool _arranging;
+        private readonly Action _arrangeItems;
 
         public SingleGuidGrouper()
         {
             _guidItemCollection = new GuidItemCollection(this);
+            _arrangeItems = StackLayout.Attach(this, ArrangeItems);
         }
 
         public GuidItemCollection GuidItemCollection
@@ -384,73 +361,30 @@ namespace Nova.Control.GuidGrouper
             get { return _guidItemCollection; }
         }
 
-        protected override void OnControlAdded(ControlEventArgs e)
-        {
-            base.OnControlAdded(e);
-            e.Control.SizeChanged += OnItemChanged;
-            ArrangeItems();
-        }
-
-        protected override void OnControlRemoved(ControlEventArgs e)
-        {
-            base.OnControlRemoved(e);
-            e.Control.SizeChanged -= OnItemChanged;
-            ArrangeItems();
-        }
-
-        private void OnItemChanged(object sender, EventArgs e)
-        {
-            ArrangeItems();
-        }
-
         protected override void OnTitleChanged()
         {
             base.OnTitleChanged();
-            ArrangeItems();
-        }
-
-        protected override void OnResize(EventArgs e)
-        {
-            base.OnResize(e);
-            ArrangeItems();
-        }
-
-        protected override void OnLayout(LayoutEventArgs e)
-        {
-            base.OnLayout(e);
-            ArrangeItems();
+            _arrangeItems();
         }
 
         /// <summary>项目在标题栏下依次排列并水平居中于分组框；随后调整自身高度</summary>
         private void ArrangeItems()
         {
-            if (_arranging)
+            Rectangle box = BoxRectangle;
+            int top = Math.Max(TitleBandHeight, 6);
+            int y = top;
+            bool any = false;
+            foreach (GuidItem item in _guidItemCollection.Items())
             {
-                return;
+                int x = Math.Max(2, (box.Width - item.Width) / 2);
+                item.Location = new Point(x, y);
+                y += item.Height + ItemInterval;
+                any = true;
             }
-            _arranging = true;
-            try
+            int height = (any ? y - ItemInterval + BottomSpace : top + BottomSpace) + ShadowSize + 1;
+            if (Height != height)
             {
-                Rectangle box = BoxRectangle;
-                int top = Math.Max(TitleBandHeight, 6);
-                int y = top;
-                bool any = false;
-                foreach (GuidItem item in _guidItemCollection)
-                {
-                    int x = Math.Max(2, (box.Width - item.Width) / 2);
-                    item.Location = new Point(x, y);
-                    y += item.Height + ItemInterval;
-                    any = true;
-                }
-                int height = (any ? y - ItemInterval + BottomSpace : top + BottomSpace) + ShadowSize + 1;
-                if (Height != height)
-                {
-                    Height = height;
-                }
-            }
-            finally
-            {
-                _arranging = false;
+                Height = height;
             }
         }
     }
@@ -462,73 +396,31 @@ namespace Nova.Control.GuidGrouper
     public class GuidGroupContainer : System.Windows.Forms.Panel
     {
         private int _groupInterval = 2;
-        private bool _arranging;
+        private readonly Action _arrangeGroups;
 
         public GuidGroupContainer()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer, true);
             AutoScroll = true;
+            _arrangeGroups = StackLayout.Attach(this, ArrangeGroups);
         }
 
         /// <summary>相邻两组的间距（也是第一组上方的留白）</summary>
         public int GroupInterval
         {
             get { return _groupInterval; }
-            set { _groupInterval = Math.Max(0, value); ArrangeGroups(); }
-        }
-
-        protected override void OnControlAdded(ControlEventArgs e)
-        {
-            base.OnControlAdded(e);
-            e.Control.SizeChanged += OnGroupChanged;
-            ArrangeGroups();
-        }
-
-        protected override void OnControlRemoved(ControlEventArgs e)
-        {
-            base.OnControlRemoved(e);
-            e.Control.SizeChanged -= OnGroupChanged;
-            ArrangeGroups();
-        }
-
-        private void OnGroupChanged(object sender, EventArgs e)
-        {
-            ArrangeGroups();
-        }
-
-        protected override void OnResize(EventArgs eventargs)
-        {
-            base.OnResize(eventargs);
-            ArrangeGroups();
-        }
-
-        protected override void OnLayout(LayoutEventArgs levent)
-        {
-            ArrangeGroups();
-            base.OnLayout(levent);
+            set { _groupInterval = value; _arrangeGroups(); }
         }
 
         private void ArrangeGroups()
         {
-            if (_arranging)
+            Point scroll = AutoScrollPosition;
+            int y = _groupInterval;
+            foreach (System.Windows.Forms.Control c in Controls)
             {
-                return;
-            }
-            _arranging = true;
-            try
-            {
-                Point scroll = AutoScrollPosition;
-                int y = _groupInterval;
-                foreach (System.Windows.Forms.Control c in Controls)
-                {
-                    int x = Math.Max(0, (ClientSize.Width - c.Width) / 2);
-                    c.Location = new Point(x + scroll.X, y + scroll.Y);
-                    y += c.Height + _groupInterval;
-                }
-            }
-            finally
-            {
-                _arranging = false;
+                int x = Math.Max(0, (ClientSize.Width - c.Width) / 2);
+                c.Location = new Point(x + scroll.X, y + scroll.Y);
+                y += c.Height + _groupInterval;
             }
         }
     }

@@ -90,7 +90,7 @@ namespace Nova.Control.Panel
         public int SeperateLineHeight
         {
             get { return _seperateLineHeight; }
-            set { _seperateLineHeight = Math.Max(0, value); Invalidate(); }
+            set { _seperateLineHeight = value; Invalidate(); }
         }
 
         /// <summary>标题左边留给派生类（如单选标记）的宽度</summary>

@@ -72,7 +72,6 @@ namespace Nova.LCT.Communication
         private readonly Dictionary<byte, TimeSpan> _mcuClockOffset = new Dictionary<byte, TimeSpan>();
         private readonly LedController _ctrler;
         private readonly HdwareStatusManager _hdwareStatusManager;
-        private readonly string _settingsFile;
 
         /// <summary>每个回复 (地址, 命令名, 结果) 在界面线程上由此送出.</summary>
         public event Action<byte, string, FreamResults> ReplyReceived;
@@ -86,7 +85,6 @@ namespace Nova.LCT.Communication
         /// <summary>读指定的设置文件; 文件不存在时没有控制器.</summary>
         public LCTServerOperator(string settingsFile)
         {
-            _settingsFile = settingsFile;
             _channel = new ReplyChannel();
             _channel.FrameArrived += OnFrameArrived;
             _ctrler = new LedController(this);
@@ -109,12 +107,6 @@ namespace Nova.LCT.Communication
                     _flash.Add(chip.Clone());
                 }
             }
-        }
-
-        /// <summary>设置文件的路径.</summary>
-        public string SettingsFile
-        {
-            get { return _settingsFile; }
         }
 
         public LedInfo LedInf

@@ -67,10 +67,6 @@ namespace Nova.LCT.Data
         private float _brightEfficiency = 0;
         private int _minOE = 0;
 
-        public ScannerCapability()
-        {
-        }
-
         /// <summary>每刷新（每扫描行）的子场数</summary>
         public int SubFieldNumPerRef { get { return _subFieldNumPerRef; } }
 
@@ -254,10 +250,6 @@ namespace Nova.LCT.Data
         private int _maxGclkNumPerRef = 0;
         private int _blackingTime = 0;
 
-        public ScannerCapability5042()
-        {
-        }
-
         /// <summary>每扫描行时隙内能移入的 unit 数</summary>
         public int TotalUnitNumPerScan { get { return _totalUnitNumPerScan; } }
 
@@ -288,10 +280,6 @@ namespace Nova.LCT.Data
         private ScanTiming _timing = new ScanTiming(1, 1, 1, 1, 0, 0);
         private int _grayBits = 16;
         private float _fieldPeriodMs = 0;
-
-        public ScannerCapabilityTC62D722()
-        {
-        }
 
         /// <summary>每扫描行时隙内能移入的 unit 数</summary>
         public int TotalUnitNumPerScan { get { return _timing.UnitsInActive; } }

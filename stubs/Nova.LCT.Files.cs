@@ -26,20 +26,13 @@ namespace Nova.LCT.Files
         private static readonly string[] RECORD_ATTRIBUTES = { "name", "mcu", "scanner", "assigner", "controller" };
 
         private readonly string _fileName;
-        private readonly XmlFileFlag _flag;
         private string _version = "";
         private List<string[]> _records = new List<string[]>();
 
         public XmlFPGADictionary(string fileName, XmlFileFlag flag, ref bool loaded)
         {
             _fileName = fileName;
-            _flag = flag;
             loaded = Load();
-        }
-
-        public XmlFileFlag Flag
-        {
-            get { return _flag; }
         }
 
         private bool Load()

@@ -1,6 +1,7 @@
 namespace Nova.LCT.UI
 {
     using CodeVendor.Controls;
+    using DotNetRemoting;
     using Nova.Codec.KeyCodec;
     using Nova.Control.GuidGrouper;
     using Nova.LCT.Communication;

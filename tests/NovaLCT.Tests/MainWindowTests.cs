@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DotNetRemoting;
 using LCT.Common;
 using Nova.Control;
 using Nova.Control.GuidGrouper;
