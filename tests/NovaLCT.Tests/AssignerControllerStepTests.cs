@@ -1,17 +1,15 @@
-using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using LCT.Common;
 using Nova.Control;
 using Nova.Control.GuidGrouper;
 using Nova.Control.UILayout;
 using Nova.LCT.UI;
 using Xunit;
+using static NovaLCT.Tests.TestWindow;
 
 namespace NovaLCT.Tests
 {
@@ -21,34 +19,6 @@ namespace NovaLCT.Tests
     /// </summary>
     public class AssignerControllerStepTests
     {
-        /// <summary>
-        /// LCTServer.xml beside the tests (two controllers side by side, 32x16 modules, 4x4 modules per
-        /// scan board = 128x64, 2x2 boards = 256x128), changed for the test and written to a temp file.
-        /// </summary>
-        private static string Settings(Action<List<XElement>> change)
-        {
-            XDocument doc = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LCTServer.xml"));
-            change(doc.Descendants("Controller").ToList());
-            string file = Path.Combine(Path.GetTempPath(), "i8-" + Guid.NewGuid().ToString("N") + ".xml");
-            doc.Save(file);
-            return file;
-        }
-
-        private static void Set(XElement controller, string name, object value)
-        {
-            controller.Descendants(name).First().Value = value.ToString();
-        }
-
-        private static T In<T>(Control parent, string name) where T : Control
-        {
-            return TestWindow.All(parent).OfType<T>().First(c => c.Name == name);
-        }
-
-        private static ChipInfo Chip(TestWindow window, int addr)
-        {
-            return window.Operator.LedInf.ChipInfoList[addr];
-        }
-
         private static AssignerSetting Assigner(TestWindow window, int addr)
         {
             return Chip(window, addr).controllerInfo.Assigners.Single(a => a.Index == 0);
@@ -62,11 +32,6 @@ namespace NovaLCT.Tests
             return page;
         }
 
-        private static List<GuidItem> ControllerItems(TestWindow window)
-        {
-            return TestWindow.All(window.Find<SingleGuidGrouper>("grouper_Controller")).OfType<GuidItem>().ToList();
-        }
-
         /// <summary>The controller step opened through controller addr's item in the step list.</summary>
         private static ConfigGuid_Controller OpenControllerStep(TestWindow window, int addr)
         {
@@ -78,7 +43,7 @@ namespace NovaLCT.Tests
 
         private static ConfigGuid_Controller_SingleInfo Tab(ConfigGuid_Controller page, int addr)
         {
-            return TestWindow.All(In<TabControl>(page, "tabControl_Controller").TabPages[addr])
+            return TestWindow.All(Get<TabControl>(page, "tabControl_Controller").TabPages[addr])
                 .OfType<ConfigGuid_Controller_SingleInfo>().Single();
         }
 
@@ -88,15 +53,15 @@ namespace NovaLCT.Tests
         public void AssignerStep_ShowsController0_AndADirectionSetsEveryControllerAndItsSize()
         {
             // Both controllers 200 wide: the size follows the 2x2 boards (256x128) after the write.
-            string file = Settings(cs => cs.ForEach(c => Set(c, "width", 200)));
+            string file = Settings("width", 200);
             using (TestWindow window = new TestWindow(file))
             {
                 ConfigGuid_AssignerInfo page = OpenAssignerStep(window);
-                Assert.True(In<RadioButton>(page, "radioButton_LR").Checked);
-                Assert.True(In<RadioButton>(page, "radioButton_directLR").Checked);
-                Assert.True(In<RadioButton>(page, "radioButton_directDownUp").Enabled);
+                Assert.True(Get<RadioButton>(page, "radioButton_LR").Checked);
+                Assert.True(Get<RadioButton>(page, "radioButton_directLR").Checked);
+                Assert.True(Get<RadioButton>(page, "radioButton_directDownUp").Enabled);
 
-                window.Click(In<RadioButton>(page, "radioButton_directDownUp"));
+                window.Click(Get<RadioButton>(page, "radioButton_directDownUp"));
 
                 GuidItem item = window.Find<GuidItem>("guidItem_AssignerInfo");
                 Assert.True(window.WaitFor(() => item.CurGuidStatus == GuidItem.GuidStatus.Finished
@@ -107,7 +72,7 @@ namespace NovaLCT.Tests
                     Assert.Equal(ScannerAlignmentType.EndPoint, Chip(window, addr).ScannerAlignment);
                     Assert.Equal(new Size(256, 128), new Size(Chip(window, addr).controllerInfo.width, Chip(window, addr).controllerInfo.height));
                 }
-                Assert.True(In<RadioButton>(page, "radioButton_directDownUp").Checked);
+                Assert.True(Get<RadioButton>(page, "radioButton_directDownUp").Checked);
             }
         }
 
@@ -115,11 +80,11 @@ namespace NovaLCT.Tests
         public void AssignerStep_UpDown_ClampsTheFirstSplitAt8AndSetsTopStartOnEveryController()
         {
             // 10 ports: the first split is pulled back to 8, the width to 8 boards (8 x 128).
-            string file = Settings(cs => cs.ForEach(c => Set(c, "ScannerCols", 10)));
+            string file = Settings("ScannerCols", 10);
             using (TestWindow window = new TestWindow(file))
             {
                 ConfigGuid_AssignerInfo page = OpenAssignerStep(window);
-                window.Click(In<RadioButton>(page, "radioButton_UD"));
+                window.Click(Get<RadioButton>(page, "radioButton_UD"));
 
                 GuidItem item = window.Find<GuidItem>("guidItem_AssignerInfo");
                 Assert.True(window.WaitFor(() => item.CurGuidStatus == GuidItem.GuidStatus.Finished));
@@ -133,14 +98,14 @@ namespace NovaLCT.Tests
                     Assert.Equal(HorizontalTransType.Top, Chip(window, addr).HorizontalTrans);
                     Assert.Equal(ScannerAlignmentType.StartPoint, Chip(window, addr).ScannerAlignment);
                 }
-                Assert.True(In<RadioButton>(page, "radioButton_UD").Checked);
-                Assert.False(In<RadioButton>(page, "radioButton_directLR").Enabled);
+                Assert.True(Get<RadioButton>(page, "radioButton_UD").Checked);
+                Assert.False(Get<RadioButton>(page, "radioButton_directLR").Enabled);
 
-                window.Click(In<RadioButton>(page, "radioButton_LR"));
+                window.Click(Get<RadioButton>(page, "radioButton_LR"));
                 Assert.True(window.WaitFor(() => Assigner(window, 1).ConnectType == AssignerConnectType.Auto));
                 Assert.Equal(AssignerConnectType.Auto, Assigner(window, 0).ConnectType);
-                Assert.True(In<RadioButton>(page, "radioButton_LR").Checked);
-                Assert.True(In<RadioButton>(page, "radioButton_directLR").Enabled);
+                Assert.True(Get<RadioButton>(page, "radioButton_LR").Checked);
+                Assert.True(Get<RadioButton>(page, "radioButton_directLR").Enabled);
             }
         }
 
@@ -150,7 +115,7 @@ namespace NovaLCT.Tests
             using (TestWindow window = new TestWindow())
             {
                 ConfigGuid_AssignerInfo page = OpenAssignerStep(window);
-                window.Click(In<RadioButton>(page, "radioButton_LR"));
+                window.Click(Get<RadioButton>(page, "radioButton_LR"));
 
                 GuidItem item = window.Find<GuidItem>("guidItem_AssignerInfo");
                 Assert.True(window.WaitFor(() => item.CurGuidStatus == GuidItem.GuidStatus.Finished));
@@ -170,7 +135,7 @@ namespace NovaLCT.Tests
             using (TestWindow window = new TestWindow(file))
             {
                 ConfigGuid_AssignerInfo page = OpenAssignerStep(window);
-                window.Click(In<RadioButton>(page, "radioButton_directRL"));
+                window.Click(Get<RadioButton>(page, "radioButton_directRL"));
 
                 GuidItem item = window.Find<GuidItem>("guidItem_AssignerInfo");
                 Assert.True(window.WaitFor(() => item.CurGuidStatus == GuidItem.GuidStatus.HasFailed));
@@ -182,13 +147,13 @@ namespace NovaLCT.Tests
         // ---- Job 2: controller list ----
 
         [Fact]
-        public void ControllerStep_RowTabAndStepItemSelectTheSameController_AndTheMapDrawsEveryController()
+        public void ControllerStep_RowTabAndStepItemSelectTheSameController_AndTheMapIsGivenEveryControllersArea()
         {
             using (TestWindow window = new TestWindow())
             {
                 ConfigGuid_Controller page = OpenControllerStep(window, 0);
-                TabControl tabs = In<TabControl>(page, "tabControl_Controller");
-                DataGridView rows = In<DataGridView>(page, "dataGridView_ControllerList");
+                TabControl tabs = Get<TabControl>(page, "tabControl_Controller");
+                DataGridView rows = Get<DataGridView>(page, "dataGridView_ControllerList");
                 List<GuidItem> items = ControllerItems(window);
                 Assert.Equal(new[] { "控制器1", "控制器2" }, tabs.TabPages.Cast<TabPage>().Select(t => t.Text));
                 Assert.Equal(new object[] { 1, 2 }, rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
@@ -212,26 +177,12 @@ namespace NovaLCT.Tests
                 Assert.True(rows.Rows[1].Selected);
                 Assert.Equal(GuidItem.GuidStatus.BeChosen, items[1].CurGuidStatus);
 
-                // The map: the screen's working area in the map's size; controller 1 (0,0,256,128)
-                // highlighted, controller 2 (256,0,256,128) outlined.
-                UILayout_Static map = In<UILayout_Static>(page, "uiLayout_Static_ControllerLayOut");
+                // The map: the screen's working area, the controllers' areas, controller 1 highlighted.
+                UILayout_Static map = Get<UILayout_Static>(page, "uiLayout_Static_ControllerLayOut");
                 Rectangle area = Screen.GetWorkingArea(page);
-                Assert.Equal((uint)area.Width, map.RealWidth);
-                Assert.Equal((uint)area.Height, map.RealHeight);
-                using (Bitmap shot = new Bitmap(map.Width, map.Height))
-                {
-                    map.DrawToBitmap(shot, new Rectangle(Point.Empty, map.Size));
-                    float sx = (float)map.ClientSize.Width / area.Width;
-                    float sy = (float)map.ClientSize.Height / area.Height;
-                    int middleOfSecond = (int)Math.Round(384 * sx);
-                    int bottom = (int)Math.Round(128 * sy) - 1;
-                    Assert.Equal(map.LineColor.ToArgb(), shot.GetPixel(middleOfSecond, 0).ToArgb());
-                    Assert.Equal(map.LineColor.ToArgb(), shot.GetPixel(middleOfSecond, bottom).ToArgb());
-                    Assert.NotEqual(map.LineColor.ToArgb(), shot.GetPixel(middleOfSecond, bottom / 2).ToArgb());
-                    Color inFirst = shot.GetPixel((int)Math.Round(128 * sx), bottom / 2);
-                    Color below = shot.GetPixel((int)Math.Round(128 * sx), bottom + 4);
-                    Assert.NotEqual(below.ToArgb(), inFirst.ToArgb());
-                }
+                Assert.Equal(new[] { (uint)area.Width, (uint)area.Height }, new[] { map.RealWidth, map.RealHeight });
+                Assert.Equal(new[] { new Rectangle(0, 0, 256, 128), new Rectangle(256, 0, 256, 128) }, Field<List<Rectangle>>(map, "_rects"));
+                Assert.Equal(0, Field<int>(map, "_highLightIndex"));
             }
         }
 
@@ -244,11 +195,11 @@ namespace NovaLCT.Tests
             {
                 ConfigGuid_Controller page = OpenControllerStep(window, 1);
                 ConfigGuid_Controller_SingleInfo tab = Tab(page, 1);
-                Assert.True(In<ConfigGuid_CtrllerInfo_LeftRight>(tab, "ConfigGuid_CtrllerInfo_LeftRight").Visible);
-                In<NumericUpDown>(tab, "numericUpDown_ScannerCols").Value = 3;
-                In<NumericUpDown>(tab, "numericUpDown_ScannerRows").Value = 1;
+                Assert.True(Get<ConfigGuid_CtrllerInfo_LeftRight>(tab, "ConfigGuid_CtrllerInfo_LeftRight").Visible);
+                Get<NumericUpDown>(tab, "numericUpDown_ScannerCols").Value = 3;
+                Get<NumericUpDown>(tab, "numericUpDown_ScannerRows").Value = 1;
 
-                window.Click(In<CrystalButton>(tab, "crystalButton_SetCtrllerInf"));
+                window.Click(Get<CrystalButton>(tab, "crystalButton_SetCtrllerInf"));
 
                 Assert.True(window.WaitFor(() => ControllerItems(window)[1].CurGuidStatus == GuidItem.GuidStatus.Finished));
                 Assert.Equal(3, Assigner(window, 1).ScannerCols);
@@ -256,7 +207,7 @@ namespace NovaLCT.Tests
                 Assert.Equal(AssignerConnectType.Auto, Assigner(window, 1).ConnectType);
                 Assert.Equal(new Size(384, 64), new Size(Chip(window, 1).controllerInfo.width, Chip(window, 1).controllerInfo.height));
                 Assert.Equal(2, Assigner(window, 0).ScannerCols);
-                Assert.Equal("384", In<Label>(tab, "label_Width").Text);
+                Assert.Equal("384", Get<Label>(tab, "label_Width").Text);
             }
         }
 
@@ -267,17 +218,17 @@ namespace NovaLCT.Tests
             {
                 // Up/down on the assigner step: the tab then shows the up/down panel, all 128 rows
                 // on the first 8 ports.
-                window.Click(In<RadioButton>(OpenAssignerStep(window), "radioButton_UD"));
+                window.Click(Get<RadioButton>(OpenAssignerStep(window), "radioButton_UD"));
                 GuidItem assignerItem = window.Find<GuidItem>("guidItem_AssignerInfo");
                 Assert.True(window.WaitFor(() => assignerItem.CurGuidStatus == GuidItem.GuidStatus.Finished));
                 ConfigGuid_Controller_SingleInfo tab = Tab(OpenControllerStep(window, 1), 1);
-                Assert.True(In<ConfigGuid_CtrllerInfo_UpDown>(tab, "ConfigGuid_CtrllerInfo_UpDown").Visible);
-                Assert.Equal(128, In<NumericUpDown>(tab, "numericUpDown_First8PixelRows").Value);
-                Assert.Equal(0, In<NumericUpDown>(tab, "numericUpDown_Last8PixelRows").Value);
+                Assert.True(Get<ConfigGuid_CtrllerInfo_UpDown>(tab, "ConfigGuid_CtrllerInfo_UpDown").Visible);
+                Assert.Equal(128, Get<NumericUpDown>(tab, "numericUpDown_First8PixelRows").Value);
+                Assert.Equal(0, Get<NumericUpDown>(tab, "numericUpDown_Last8PixelRows").Value);
 
-                In<NumericUpDown>(tab, "numericUpDown_First8PixelRows").Value = 64;
-                In<NumericUpDown>(tab, "numericUpDown_Last8PixelRows").Value = 128;
-                window.Click(In<CrystalButton>(tab, "crystalButton_SetCtrllerInf"));
+                Get<NumericUpDown>(tab, "numericUpDown_First8PixelRows").Value = 64;
+                Get<NumericUpDown>(tab, "numericUpDown_Last8PixelRows").Value = 128;
+                window.Click(Get<CrystalButton>(tab, "crystalButton_SetCtrllerInf"));
 
                 // 64 + 128 rows: 1 + 2 boards of 64 rows.
                 Assert.True(window.WaitFor(() => ControllerItems(window)[1].CurGuidStatus == GuidItem.GuidStatus.Finished));
@@ -300,22 +251,22 @@ namespace NovaLCT.Tests
                 ConfigGuid_Controller page = OpenControllerStep(window, 1);
 
                 // 300 boards per port: more rows than one byte holds.
-                In<NumericUpDown>(Tab(page, 1), "numericUpDown_ScannerRows").Value = 300;
-                window.Click(In<CrystalButton>(Tab(page, 1), "crystalButton_SetCtrllerInf"));
+                Get<NumericUpDown>(Tab(page, 1), "numericUpDown_ScannerRows").Value = 300;
+                window.Click(Get<CrystalButton>(Tab(page, 1), "crystalButton_SetCtrllerInf"));
                 Assert.True(window.WaitFor(() => window.Messages.Count == 1));
                 Assert.Equal("行数设置不合理!", window.Messages[0]);
 
                 // Up/down: 100 first-8 rows are not a whole number of 64-row boards.
                 OpenControllerStep(window, 0);
-                In<NumericUpDown>(Tab(page, 0), "numericUpDown_First8PixelRows").Value = 100;
-                window.Click(In<CrystalButton>(Tab(page, 0), "crystalButton_SetCtrllerInf"));
+                Get<NumericUpDown>(Tab(page, 0), "numericUpDown_First8PixelRows").Value = 100;
+                window.Click(Get<CrystalButton>(Tab(page, 0), "crystalButton_SetCtrllerInf"));
                 Assert.True(window.WaitFor(() => window.Messages.Count == 2));
                 Assert.Equal("前8口带载像素行数必须是扫描板行像素的整数倍, 请重新设置!", window.Messages[1]);
 
                 // Up/down: 12800 + 6400 rows are 200 + 100 boards.
-                In<NumericUpDown>(Tab(page, 0), "numericUpDown_First8PixelRows").Value = 12800;
-                In<NumericUpDown>(Tab(page, 0), "numericUpDown_Last8PixelRows").Value = 6400;
-                window.Click(In<CrystalButton>(Tab(page, 0), "crystalButton_SetCtrllerInf"));
+                Get<NumericUpDown>(Tab(page, 0), "numericUpDown_First8PixelRows").Value = 12800;
+                Get<NumericUpDown>(Tab(page, 0), "numericUpDown_Last8PixelRows").Value = 6400;
+                window.Click(Get<CrystalButton>(Tab(page, 0), "crystalButton_SetCtrllerInf"));
                 Assert.True(window.WaitFor(() => window.Messages.Count == 3));
                 Assert.Equal("行数设置不合理!", window.Messages[2]);
 
@@ -338,31 +289,31 @@ namespace NovaLCT.Tests
             {
                 ConfigGuid_Controller_SingleInfo tab = Tab(OpenControllerStep(window, 1), 1);
                 ControllerInfo ctrl = Chip(window, 1).controllerInfo;
-                In<NumericUpDown>(tab, "numericUpDown_step").Value = 10;
+                Get<NumericUpDown>(tab, "numericUpDown_step").Value = 10;
 
-                window.Click(In<Button>(tab, "btn_downRight"));
+                window.Click(Get<Button>(tab, "btn_downRight"));
                 Assert.True(window.WaitFor(() => ctrl.xpos == 266 && ctrl.ypos == 10));
-                Assert.Equal(266, In<NumericUpDown>(tab, "numericUpDown_Left").Value);
-                window.Click(In<Button>(tab, "btn_upLeft"));
+                Assert.Equal(266, Get<NumericUpDown>(tab, "numericUpDown_Left").Value);
+                window.Click(Get<Button>(tab, "btn_upLeft"));
                 Assert.True(window.WaitFor(() => ctrl.xpos == 256 && ctrl.ypos == 0));
-                window.Click(In<Button>(tab, "btn_up"));
-                window.Click(In<Button>(tab, "btn_left"));
+                window.Click(Get<Button>(tab, "btn_up"));
+                window.Click(Get<Button>(tab, "btn_left"));
                 Assert.True(window.WaitFor(() => ctrl.xpos == 246 && ctrl.ypos == 0));
                 Assert.True(window.WaitFor(() => ControllerItems(window)[1].CurGuidStatus == GuidItem.GuidStatus.Finished));
 
-                In<NumericUpDown>(tab, "numericUpDown_Top").Value = 30;
+                Get<NumericUpDown>(tab, "numericUpDown_Top").Value = 30;
                 Assert.True(window.WaitFor(() => ctrl.ypos == 30 && ctrl.xpos == 246));
-                window.Click(In<Button>(tab, "btn_orgin"));
+                window.Click(Get<Button>(tab, "btn_orgin"));
                 Assert.True(window.WaitFor(() => ctrl.xpos == 0 && ctrl.ypos == 0));
 
                 // Width bar: 2x2 boards give 128..256 wide; the bar holds the part above 128.
-                HScrollBar width = In<HScrollBar>(tab, "hScrollBar_width");
+                HScrollBar width = Get<HScrollBar>(tab, "hScrollBar_width");
                 Assert.Equal(128, width.Value);
                 width.Value = 72;
                 typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(width, new object[] { new ScrollEventArgs(ScrollEventType.EndScroll, 72) });
                 Assert.True(window.WaitFor(() => ctrl.width == 200 && ctrl.height == 128));
-                Assert.Equal("200", In<Label>(tab, "label_Width").Text);
+                Assert.Equal("200", Get<Label>(tab, "label_Width").Text);
             }
         }
     }

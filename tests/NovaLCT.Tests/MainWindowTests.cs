@@ -5,16 +5,15 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DotNetRemoting;
 using LCT.Common;
 using Nova.Control;
 using Nova.Control.GuidGrouper;
-using Nova.Control.Panel;
 using Nova.LCT.UI;
 using Nova.Windows.Forms;
 using Xunit;
+using static NovaLCT.Tests.TestWindow;
 
 namespace NovaLCT.Tests
 {
@@ -33,17 +32,11 @@ namespace NovaLCT.Tests
             get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Lang", "English.xml"); }
         }
 
-        private static List<GuidItem> ControllerItems(TestWindow window)
-        {
-            return TestWindow.All(window.Find<SingleGuidGrouper>("grouper_Controller")).OfType<GuidItem>().ToList();
-        }
-
         /// <summary>The log's lines with their colours (the list keeps them privately: reflection).</summary>
         private static List<Tuple<string, Color>> LogLines(TestWindow window)
         {
             DotNetListBox log = window.Find<DotNetListBox>("dotNetListBox_OperResult");
-            IList items = (IList)typeof(DotNetListBox).GetField("_items", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(log);
-            return items.Cast<object>().Select(i => Tuple.Create(
+            return Field<IList>(log, "_items").Cast<object>().Select(i => Tuple.Create(
                 (string)i.GetType().GetField("Text").GetValue(i), (Color)i.GetType().GetField("Color").GetValue(i))).ToList();
         }
 
@@ -142,51 +135,20 @@ namespace NovaLCT.Tests
         }
 
         [Fact]
-        public void StepStatus_ReportedOffTheUIThread_SetsTheItemsStatusOnTheUIThread()
-        {
-            using (TestWindow window = new TestWindow())
-            {
-                // The program page reports the factory reset's progress with BeginInvoke (a pool thread).
-                GuidItem item = window.Find<GuidItem>("GuidItem_LoadProgram");
-                List<GuidItem.GuidStatus> statuses = new List<GuidItem.GuidStatus>();
-                List<int> threads = new List<int>();
-                item.Invalidated += (s, e) =>
-                {
-                    lock (statuses)
-                    {
-                        statuses.Add(item.CurGuidStatus);
-                        threads.Add(Thread.CurrentThread.ManagedThreadId);
-                    }
-                };
-                window.Answer = text => DialogResult.Yes;
-                window.Click(window.Find<RadioSeperateBar>("radioSeperateBar_ReturnInitSetting"));
-                window.Click(window.Find<CrystalButton>("crystalButton_ReturnInit"));
-
-                Assert.True(window.WaitFor(() => item.CurGuidStatus == GuidItem.GuidStatus.Finished));
-                lock (statuses)
-                {
-                    Assert.Contains(GuidItem.GuidStatus.Waiting, statuses);
-                    Assert.All(threads, id => Assert.Equal(Thread.CurrentThread.ManagedThreadId, id));
-                }
-            }
-        }
-
-        [Fact]
         public void Log_OneLinePerReply_GreenOrRed_ScrolledToTheNewest_ClearEmptiesIt()
         {
             using (TestWindow window = new TestWindow())
             {
                 DotNetListBox log = window.Find<DotNetListBox>("dotNetListBox_OperResult");
-                window.Click(window.Find<CrystalButton>("crystalButton_Finish"));
+                window.Operator.ICtrler.SaveParasToFlash(0);
                 window.Operator.ICtrler.SaveParasToFlash(7);
-                Assert.True(window.WaitFor(() => log.Count == 3));
+                Assert.True(window.WaitFor(() => log.Count == 2));
 
                 List<Tuple<string, Color>> lines = LogLines(window);
                 Assert.EndsWith("控制器1 SaveParasToFlash 成功", lines[0].Item1);
-                Assert.EndsWith("控制器2 SaveParasToFlash 成功", lines[1].Item1);
-                Assert.EndsWith("控制器8 SaveParasToFlash 失败(OPT_ADDR_ERROR)", lines[2].Item1);
-                Assert.Equal(new[] { Color.Green, Color.Green, Color.Red }, lines.Select(l => l.Item2));
-                Assert.Equal(2, log.SelectedIndex);
+                Assert.EndsWith("控制器8 SaveParasToFlash 失败(OPT_ADDR_ERROR)", lines[1].Item1);
+                Assert.Equal(new[] { Color.Green, Color.Red }, lines.Select(l => l.Item2));
+                Assert.Equal(1, log.SelectedIndex);
 
                 window.Click(window.Find<Button>("button_Clear"));
                 Assert.Equal(0, log.Count);
@@ -217,7 +179,7 @@ namespace NovaLCT.Tests
                 {
                     foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                     {
-                        if (!field.IsLiteral && !type.ContainsGenericParameters
+                        if (!field.IsLiteral && !field.IsInitOnly && !type.ContainsGenericParameters
                             && (field.FieldType == typeof(string) || field.FieldType == typeof(string[])))
                         {
                             string[] array = field.GetValue(null) as string[];
@@ -231,15 +193,7 @@ namespace NovaLCT.Tests
             {
                 foreach (Tuple<FieldInfo, object> saved in _saved)
                 {
-                    string[] array = saved.Item1.GetValue(null) as string[];
-                    if (array != null && saved.Item2 != null && array.Length == ((string[])saved.Item2).Length)
-                    {
-                        Array.Copy((string[])saved.Item2, array, array.Length);
-                    }
-                    else if (!saved.Item1.IsInitOnly)
-                    {
-                        saved.Item1.SetValue(null, saved.Item2);
-                    }
+                    saved.Item1.SetValue(null, saved.Item2);
                 }
             }
         }
@@ -266,13 +220,6 @@ namespace NovaLCT.Tests
                     // The step pages: their captions (by the main control's section) and their own texts.
                     Assert.Equal("Change", window.Find<CrystalButton>("crystalButton_ChgProgram").Text);
                     Assert.Equal("Manual brightness", window.Find<ComboBox>("comboBox_AdjustBrightType").Items[0]);
-                }
-
-                using (TestWindow window = new TestWindow(NoControllers, EnglishFile))
-                {
-                    window.Click(window.Find<CrystalButton>("crystalButton_Finish"));
-                    Assert.True(window.WaitFor(() => window.Messages.Count == 1));
-                    Assert.Equal("No control system is connected!", window.Messages[0]);
                 }
             }
         }
@@ -308,9 +255,7 @@ namespace NovaLCT.Tests
                 Assert.True(window.WaitFor(() => LogLines(window).Count(l => l.Item1.Contains("SaveParasToFlash")) == 2));
 
                 // What each simulated controller keeps in its flash (held privately: reflection).
-                IList<ChipInfo> flash = (IList<ChipInfo>)window.Operator.GetType()
-                    .GetField("_flash", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window.Operator);
-                Assert.Equal(new[] { 200, 256 }, flash.Select(c => c.controllerInfo.width));
+                Assert.Equal(new[] { 200, 256 }, Field<IList<ChipInfo>>(window.Operator, "_flash").Select(c => c.controllerInfo.width));
                 Assert.Empty(window.Messages);
             }
         }

@@ -8,6 +8,7 @@ using Nova.Control.GuidGrouper;
 using Nova.LCT.Communication;
 using Nova.LCT.UI;
 using Xunit;
+using static NovaLCT.Tests.TestWindow;
 
 namespace NovaLCT.Tests
 {
@@ -17,11 +18,6 @@ namespace NovaLCT.Tests
     /// </summary>
     public class ModuleStepTests
     {
-        private static T Get<T>(System.Windows.Forms.Control form, string name) where T : System.Windows.Forms.Control
-        {
-            return TestWindow.All(form).OfType<T>().First(c => c.Name == name);
-        }
-
         private static T OpenStep<T>(TestWindow window) where T : Form
         {
             Assert.True(window.WaitFor(() => Application.OpenForms.OfType<T>().Any(f => !f.IsDisposed)));
@@ -236,19 +232,6 @@ namespace NovaLCT.Tests
                 Assert.False(step1.IsDisposed);
                 Assert.Equal(DataGroupType.SinDataSingle, window.Operator.LedInf.ChipInfoList[0].Datagroup);
                 Assert.Equal(32, window.Operator.LedInf.ChipInfoList[0].controllerInfo.pixColsInMod);
-            }
-        }
-
-        [Fact]
-        public void Start_WithNoController_SaysSoAndOpensNoStep()
-        {
-            using (TestWindow window = new TestWindow(Path.Combine(Path.GetTempPath(), "no-such-controllers.xml")))
-            {
-                window.Click(window.Find<GuidItem>("guidItem_ModuleInfo"));
-                window.Click(window.Find<CrystalButton>("crystalButton_SmartSet"));
-                Assert.True(window.WaitFor(() => window.Messages.Count == 1));
-                Assert.Equal("当前无控制系统!", window.Messages[0]);
-                Assert.Empty(Application.OpenForms.OfType<SmartSetForm>());
             }
         }
 

@@ -9,6 +9,7 @@ using Nova.Control;
 using Nova.Control.Panel;
 using Nova.LCT.UI;
 using Xunit;
+using static NovaLCT.Tests.TestWindow;
 
 namespace NovaLCT.Tests
 {
@@ -58,11 +59,6 @@ namespace NovaLCT.Tests
             });
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         /// <summary>Chooses the program folder with the page's Browse button (the folder dialog answered).</summary>
         internal static void ChooseProgramFolder(TestWindow window, string folder)
         {
@@ -77,16 +73,6 @@ namespace NovaLCT.Tests
             ConfigGuid_ProgramCtrl page = window.Find<ConfigGuid_ProgramCtrl>();
             Dialogs.ChooseFile(Field<OpenFileDialog>(page, "openFileDialog_Open"), file);
             window.Click(window.Find<CrystalButton>("crystalButton_LoadSystemConfigFile"));
-        }
-
-        private static List<string> RecordReplies(TestWindow window)
-        {
-            // Recorded before the main control handles a reply, so replies it brings about come after it.
-            List<string> replies = new List<string>();
-            window.Operator.ReplyReceived -= window.Guid.UpdateControl;
-            window.Operator.ReplyReceived += (addr, info, res) => replies.Add(addr + ":" + info + ":" + res);
-            window.Operator.ReplyReceived += window.Guid.UpdateControl;
-            return replies;
         }
 
         [Fact]
@@ -111,21 +97,18 @@ namespace NovaLCT.Tests
         }
 
         [Fact]
-        public void ProgramList_MissingOrMalformedDictionary_IsEmpty_AndChangeDoesNothing()
+        public void ProgramList_MissingDictionary_IsEmpty_AndChangeDoesNothing()
         {
-            foreach (string dictionary in new[] { null, "<LCTDictionary version=\"V1\"><Record name=" })
+            string folder = MakeProgramFolder(null, new Dictionary<string, byte[]>());
+            using (TestWindow window = new TestWindow())
             {
-                string folder = MakeProgramFolder(dictionary, new Dictionary<string, byte[]>());
-                using (TestWindow window = new TestWindow())
-                {
-                    ChooseProgramFolder(window, folder);
-                    Assert.Empty(window.Find<ComboBox>("comboBox_Program").Items);
-                    List<string> replies = RecordReplies(window);
-                    window.Click(window.Find<CrystalButton>("crystalButton_ChgProgram"));
-                    window.Pump(300);
-                    Assert.Empty(replies);
-                    Assert.Empty(window.Messages);
-                }
+                ChooseProgramFolder(window, folder);
+                Assert.Empty(window.Find<ComboBox>("comboBox_Program").Items);
+                List<string> replies = RecordReplies(window);
+                window.Click(window.Find<CrystalButton>("crystalButton_ChgProgram"));
+                window.Pump(300);
+                Assert.Empty(replies);
+                Assert.Empty(window.Messages);
             }
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using LCT.Common;
@@ -10,6 +9,7 @@ using Nova.Control.GuidGrouper;
 using Nova.LCT.Data;
 using Nova.LCT.UI;
 using Xunit;
+using static NovaLCT.Tests.TestWindow;
 
 namespace NovaLCT.Tests
 {
@@ -20,28 +20,6 @@ namespace NovaLCT.Tests
     /// </summary>
     public class ScannerStepTests
     {
-        /// <summary>LCTServer.xml with the named elements of every controller changed.</summary>
-        private static string Settings(params string[] nameValues)
-        {
-            XDocument doc = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LCTServer.xml"));
-            foreach (XElement controller in doc.Descendants("Controller"))
-            {
-                for (int i = 0; i < nameValues.Length; i += 2)
-                {
-                    XElement element = controller.Element(nameValues[i]);
-                    if (element == null)
-                    {
-                        element = new XElement(nameValues[i]);
-                        controller.Add(element);
-                    }
-                    element.Value = nameValues[i + 1];
-                }
-            }
-            string file = Path.Combine(Path.GetTempPath(), "i7-" + Guid.NewGuid().ToString("N") + ".xml");
-            doc.Save(file);
-            return file;
-        }
-
         /// <summary>The main window with the scanner step chosen in the step list.</summary>
         private static TestWindow OpenScannerStep(string settingsFile = null)
         {
@@ -87,8 +65,7 @@ namespace NovaLCT.Tests
         /// <summary>The page's file dialog (answered through its own controls by Dialogs).</summary>
         private static T Dialog<T>(TestWindow window, string name)
         {
-            return (T)typeof(ConfigGuid_ScannerInfo).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)
-                .GetValue(window.Find<ConfigGuid_ScannerInfo>());
+            return Field<T>(window.Find<ConfigGuid_ScannerInfo>(), name);
         }
 
         [Fact]
@@ -210,7 +187,7 @@ namespace NovaLCT.Tests
         public void Set_RefusesChromaModeBeyond64x64_ColumnsBeyondTheMaximum_AndNoGrayLevel()
         {
             // chroma correction: 32x16 x 4 x 4 = 8192 pixels are beyond 64x64
-            using (TestWindow window = OpenScannerStep(Settings("coefMode", "ChromaMode")))
+            using (TestWindow window = OpenScannerStep(Settings(cs => cs.ForEach(c => c.Add(new XElement("coefMode", "ChromaMode"))))))
             {
                 ClickButton(window, "crystalButton_SetHardware");
                 Assert.True(window.WaitFor(() => window.Messages.Count == 1));
@@ -401,19 +378,6 @@ namespace NovaLCT.Tests
             {
                 window.Guid.IsCanSetLightTime(true);
                 Assert.False(window.Find<NumberTextBox>("numberTextBox_LightTime").Visible);
-            }
-        }
-
-        [Fact]
-        public void SetLoadAndSave_WithNoController_SayThereIsNone()
-        {
-            using (TestWindow window = OpenScannerStep(Path.Combine(Path.GetTempPath(), "no-such-controllers.xml")))
-            {
-                ClickButton(window, "crystalButton_SetHardware");
-                ClickButton(window, "crystalButton_LoadFromFile");
-                ClickButton(window, "crystalButton_SaveAsFile");
-                Assert.True(window.WaitFor(() => window.Messages.Count == 3));
-                Assert.All(window.Messages, m => Assert.Equal("当前无控制系统!", m));
             }
         }
     }

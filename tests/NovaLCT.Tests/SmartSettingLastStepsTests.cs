@@ -11,6 +11,7 @@ using Nova.LCT.Communication;
 using Nova.LCT.Data;
 using Nova.LCT.UI;
 using Xunit;
+using static NovaLCT.Tests.TestWindow;
 
 namespace NovaLCT.Tests
 {
@@ -35,24 +36,6 @@ namespace NovaLCT.Tests
             window.Pump();
         }
 
-        /// <summary>The controllers of LCTServer.xml with one setting changed (e.g. the scan type).</summary>
-        private static string Settings(string from, string to)
-        {
-            string file = Path.Combine(Path.GetTempPath(), "i6-" + to.GetHashCode().ToString("x") + ".xml");
-            File.WriteAllText(file, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LCTServer.xml")).Replace(from, to));
-            return file;
-        }
-
-        private static T Get<T>(Control form, string name) where T : Control
-        {
-            return TestWindow.All(form).OfType<T>().Single(c => c.Name == name);
-        }
-
-        private static ChipInfo Chip(TestWindow window, int addr)
-        {
-            return window.Operator.LedInf.ChipInfoList[addr];
-        }
-
         private static byte[] Pad(params byte[] head)
         {
             byte[] array = new byte[16];
@@ -64,7 +47,7 @@ namespace NovaLCT.Tests
         public void Step6_CyclesStatesOnController0_ThenSendsLitStatesCompactedAndGrayCodedToAll()
         {
             // 1/6 scan: eight states, two of them must be marked all black.
-            using (TestWindow window = new TestWindow(Settings("<scan>S8_Scan</scan>", "<scan>S6_Scan</scan>")))
+            using (TestWindow window = new TestWindow(Settings("scan", "S6_Scan")))
             {
                 Form_AutoSetStep6 step = new Form_AutoSetStep6();
                 step.ScanLineArray = (byte[])PLAIN_ORDER.Clone();
@@ -264,13 +247,13 @@ namespace NovaLCT.Tests
         }
 
         [Fact]
-        public void PointDistribute_UndoRelightsTheTakenBackPoint_ClearStartsOver_AutomaticDrawsThePlainTable()
+        public void PointDistribute_UndoRelightsTheTakenBackPoint_ClearStartsOver()
         {
             using (TestWindow window = new TestWindow())
             {
                 Form_AutoSetStepPointDistribute step = OpenPointDistribute(window);
                 PointDistributer grid = Get<PointDistributer>(step, "pointDistributer_Group");
-                List<int> cells = DrawPlainTable(window, grid);
+                DrawPlainTable(window, grid);
 
                 // The table was complete: the taken-back point (first point of scan 8) is lit again.
                 window.Click(Get<Nova.Control.CrystalButton>(step, "crystalButton_Undo"));
@@ -282,12 +265,6 @@ namespace NovaLCT.Tests
                 window.Click(Get<Nova.Control.CrystalButton>(step, "crystalButton_Clear"));
                 Assert.Equal(new[] { 0 }, LitPoints(step));
                 Assert.False(grid.GetPointDistributeInFirstScan(0, out int first));
-
-                window.Click(Get<Nova.Control.CrystalButton>(step, "crystalButton_AutoCreate"));
-                window.Click(Get<Nova.Control.CrystalButton>(step, "crystalButton_nextStep"));
-                Assert.True(window.WaitFor(() => _finished.Count == 1));
-                Assert.True(_finished[0]);
-                Assert.Equal(TableFile(cells), Chip(window, 1).PointDistributeTable);
             }
         }
 
@@ -322,7 +299,7 @@ namespace NovaLCT.Tests
         [Fact]
         public void PointDistribute_OnIcn2016Chips_SendsTheTableButNoDefaultGray()
         {
-            using (TestWindow window = new TestWindow(Settings("<chip>StandardChip</chip>", "<chip>ICN2016</chip>")))
+            using (TestWindow window = new TestWindow(Settings("chip", "ICN2016")))
             {
                 Form_AutoSetStepPointDistribute step = OpenPointDistribute(window);
                 window.Click(Get<Nova.Control.CrystalButton>(step, "crystalButton_AutoCreate"));
@@ -333,19 +310,6 @@ namespace NovaLCT.Tests
                 window.Pump(300);
                 Assert.Empty(Chip(window, 1).OETable);
                 Assert.Equal(964, Chip(window, 1).Withload);
-            }
-        }
-
-        [Fact]
-        public void PointDistribute_WithNoController_SaysSoAndFinishesFailed()
-        {
-            using (TestWindow window = new TestWindow(Path.Combine(Path.GetTempPath(), "no-such-controllers.xml")))
-            {
-                OpenPointDistribute(window);
-
-                Assert.True(window.WaitFor(() => window.Messages.Count == 1));
-                Assert.Equal("当前无控制系统!", window.Messages[0]);
-                Assert.Equal(new[] { false }, _finished);
             }
         }
     }

@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using LCT.Common;
 using Nova.Control;
 using Nova.Control.GuidGrouper;
 using Nova.LCT.UI;
 using Xunit;
+using static NovaLCT.Tests.TestWindow;
 
 namespace NovaLCT.Tests
 {
@@ -21,13 +21,6 @@ namespace NovaLCT.Tests
         private static void OpenStep(TestWindow window)
         {
             window.Click(window.Find<GuidItem>("guidItem_BasicParam"));
-        }
-
-        private static List<string> RecordReplies(TestWindow window)
-        {
-            List<string> replies = new List<string>();
-            window.Operator.ReplyReceived += (addr, info, res) => replies.Add(addr + ":" + info + ":" + res);
-            return replies;
         }
 
         [Fact]
@@ -114,9 +107,7 @@ namespace NovaLCT.Tests
                 chip0.brightTheashold = 91;
                 chip0.coefEnable = CoefEnableType.Enable;
                 OpenStep(window);
-                ConfigGuid_SystemParam page = window.Find<ConfigGuid_SystemParam>();
-                Dialogs.ChooseFile((SaveFileDialog)typeof(ConfigGuid_SystemParam)
-                    .GetField("saveFileDialog_Save", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page), file);
+                Dialogs.ChooseFile(Field<SaveFileDialog>(window.Find<ConfigGuid_SystemParam>(), "saveFileDialog_Save"), file);
                 window.Click(window.Find<CrystalButton>("crystalButton_SaveSystemConfigFile"));
                 Assert.True(window.WaitFor(() => window.Messages.Count == 1));
                 Assert.Equal("保存系统配置信息成功!", window.Messages[0]);

@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
+using LCT.Common;
+using Nova.Control.GuidGrouper;
 using Nova.LCT.Communication;
 using Nova.LCT.UI;
 using Xunit;
@@ -50,6 +54,67 @@ namespace NovaLCT.Tests
                     yield return grandChild;
                 }
             }
+        }
+
+        /// <summary>The control of type T named name inside parent.</summary>
+        public static T Get<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
+        {
+            return All(parent).OfType<T>().First(c => c.Name == name);
+        }
+
+        /// <summary>A private field of owner (reflection).</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>
+        /// LCTServer.xml beside the tests (two controllers side by side, 32x16 modules, 4x4 modules per
+        /// scan board = 128x64, 2x2 boards = 256x128), its controllers changed, written to a temp file.
+        /// </summary>
+        public static string Settings(Action<List<XElement>> change)
+        {
+            XDocument doc = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LCTServer.xml"));
+            change(doc.Descendants("Controller").ToList());
+            string file = Path.Combine(Path.GetTempPath(), "settings-" + System.Guid.NewGuid().ToString("N") + ".xml");
+            doc.Save(file);
+            return file;
+        }
+
+        /// <summary>LCTServer.xml with these elements of every controller set: name, value, name, value, ...</summary>
+        public static string Settings(params object[] nameValues)
+        {
+            return Settings(cs => cs.ForEach(c => Set(c, nameValues)));
+        }
+
+        /// <summary>Sets the controller's (first) elements of these names: name, value, name, value, ...</summary>
+        public static void Set(XElement controller, params object[] nameValues)
+        {
+            for (int i = 0; i < nameValues.Length; i += 2)
+            {
+                controller.Descendants((string)nameValues[i]).First().Value = nameValues[i + 1].ToString();
+            }
+        }
+
+        public static ChipInfo Chip(TestWindow window, int addr)
+        {
+            return window.Operator.LedInf.ChipInfoList[addr];
+        }
+
+        /// <summary>The step list's items of the controllers.</summary>
+        public static List<GuidItem> ControllerItems(TestWindow window)
+        {
+            return All(window.Find<SingleGuidGrouper>("grouper_Controller")).OfType<GuidItem>().ToList();
+        }
+
+        public static List<string> RecordReplies(TestWindow window)
+        {
+            // Recorded before the main control handles a reply, so replies it brings about come after it.
+            List<string> replies = new List<string>();
+            window.Operator.ReplyReceived -= window.Guid.UpdateControl;
+            window.Operator.ReplyReceived += (addr, info, res) => replies.Add(addr + ":" + info + ":" + res);
+            window.Operator.ReplyReceived += window.Guid.UpdateControl;
+            return replies;
         }
 
         /// <summary>The control of type T (and name, if given) in the main window or an open form.</summary>
