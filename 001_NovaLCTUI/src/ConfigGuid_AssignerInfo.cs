@@ -23,6 +23,7 @@ namespace Nova.LCT.UI
         private bool _isSetConnectedType = false;           // 是否正在设置分配器级连类型
         private bool _isSetConnectedTypeFailed = false;     // 是否设置分配器级连类型的过程中失败
         private bool _isSetLeftRight = false;               // 正在设置的级连类型是否为左右
+        private bool _isLastTransReplied = false;           // 最后一个芯片的传输方式是否已回复
 
         private LCTServerOperator _serverOperator = null;
 
@@ -115,10 +116,9 @@ namespace Nova.LCT.UI
                             if (FreamResults.OPT_SUCCESS != res)
                                 _isSetTransHasFailed = true;
 
-                            // The size is sent only after a successful WriteHorizontalTrans. If
-                            // that write fails for the last chip, no SetSize follows, so
-                            // _isSetTransType stays true and no final status is raised.
-                            if (info == "WriteHorizontalTrans" && res == FreamResults.OPT_SUCCESS)
+                            // The size is sent after every WriteHorizontalTrans, failed or not,
+                            // so the last chip's SetSize always comes back and closes the batch.
+                            if (info == "WriteHorizontalTrans")
                                 SendWidthAndHeight(addr);
 
                             if (addr == _serverOperator.LedInf.ChipCount - 1 && info == "SetSize")
@@ -148,13 +148,18 @@ namespace Nova.LCT.UI
                             if (FreamResults.OPT_SUCCESS != res)
                                 _isSetConnectedTypeFailed = true;
 
-                            // Unlike the scan-direction branch, this resizes after a failed
+                            // As in the scan-direction branch, this resizes after a failed
                             // WriteHorizontalTrans too, so SetSize still comes back for every chip
-                            // and the last-chip check can fire.
+                            // and the last-chip check can fire. An up/down batch closes only on the
+                            // SetSize that follows the last chip's WriteHorizontalTrans, not on the
+                            // one of a first split point pulled back to 8.
                             if (info == "WriteHorizontalTrans")
+                            {
                                 SendWidthAndHeight(addr);
+                                _isLastTransReplied |= addr == _serverOperator.LedInf.ChipCount - 1;
+                            }
 
-                            if (addr == _serverOperator.LedInf.ChipCount - 1 && info == (_isSetLeftRight ? "SetAssignerConnect" : "SetSize"))
+                            if (addr == _serverOperator.LedInf.ChipCount - 1 && (_isSetLeftRight ? info == "SetAssignerConnect" : info == "SetSize" && _isLastTransReplied))
                             {// 最后一个芯片
                                 _isSetConnectedType = false;
                                 if (GuidOperResEvent != null)
@@ -345,6 +350,7 @@ namespace Nova.LCT.UI
             _isSetConnectedType = true;
             _isSetConnectedTypeFailed = false;
             _isSetLeftRight = false;
+            _isLastTransReplied = false;
             AssignerConnectType connType;
             int connHeight;
             int chipHeight;

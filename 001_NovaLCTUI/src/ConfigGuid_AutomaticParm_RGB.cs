@@ -134,8 +134,7 @@ namespace Nova.LCT.UI
 
         /// <summary>
         /// Fills rgbParamA from the four combo boxes and returns false if any box has no selection
-        /// (mapped to 255) or if M0 or M3 equals M1 or M2. M0 is never compared with M3, and M1 is
-        /// never compared with M2.
+        /// (mapped to 255) or if any two boxes hold the same group.
         /// </summary>
         public bool GetRGBParam(ref RGBParam rgbParamA)
         {
@@ -153,7 +152,7 @@ namespace Nova.LCT.UI
             }
 
             if (rgbParamA.M0 == rgbParamA.M1 || rgbParamA.M0 == rgbParamA.M2 || rgbParamA.M3 == rgbParamA.M1
-                || rgbParamA.M3 == rgbParamA.M2)
+                || rgbParamA.M3 == rgbParamA.M2 || rgbParamA.M0 == rgbParamA.M3 || rgbParamA.M1 == rgbParamA.M2)
             {
                 return false;
             }

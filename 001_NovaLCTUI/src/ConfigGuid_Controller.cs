@@ -60,7 +60,7 @@ namespace Nova.LCT.UI
                 InitControllerUI();
             }
             //数据载入
-            if (cmdType ==TransUpdateType.OpenFileCmd && res != FreamResults.OPT_SUCCESS)
+            if (cmdType ==TransUpdateType.OpenFileCmd && res == FreamResults.OPT_SUCCESS)
             {
                 InitControllerUI();
             }
@@ -250,7 +250,9 @@ namespace Nova.LCT.UI
             // Only the last page is removed, and _ctrlerList loses the same index so both stay in
             // step.
             int i = (tabControl_Controller.TabPages.Count -1);
+            TabPage tabPage = tabControl_Controller.TabPages[i];
             tabControl_Controller.TabPages.RemoveAt(i);
+            tabPage.Dispose();
             _ctrlerList.RemoveAt(i);
         }
 
@@ -272,13 +274,20 @@ namespace Nova.LCT.UI
         //清除所有创建的，释放资源
         private void ClearCtrllerTabPage()
         {
-            // Each page's child controls are detached before the pages are cleared. The sub-views
-            // are then dropped from _ctrlerList.
+            // Each page's child controls are detached before the pages are cleared. The pages and
+            // the sub-views are disposed and the sub-views dropped from _ctrlerList.
+            TabPage[] tabPages = new TabPage[this.tabControl_Controller.TabPages.Count];
+            ((ICollection)this.tabControl_Controller.TabPages).CopyTo(tabPages, 0);
             for (int i = 0; i < this.tabControl_Controller.TabPages.Count; i++)
             {
                 this.tabControl_Controller.TabPages[i].Controls.Clear();
             }
             this.tabControl_Controller.TabPages.Clear();
+            foreach (TabPage tabPage in tabPages)
+            {
+                tabPage.Dispose();
+            }
+            this._ctrlerList.ForEach(ctrller => ctrller.Dispose());
             this._ctrlerList.Clear();
         }
         #endregion

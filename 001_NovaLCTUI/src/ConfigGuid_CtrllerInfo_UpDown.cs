@@ -39,9 +39,9 @@ namespace Nova.LCT.UI
                 numericUpDown_ScannerCols.ForeColor = bTagMod ? Color.Red : Color.Black;
 
                 //后8口扫描板数显示
-                int nLastScancount = value;     //与前8口相同
-                // The last-8 count always mirrors the first-8 count and is read-only, so it shares
-                // the same red/black state.
+                int nLastScancount = (int)numericUpDown_ScannerCols.Value;     //与前8口相同
+                // The last-8 count always mirrors the first-8 count as the spinner shows it and is
+                // read-only, so it shares the same red/black state.
                 textBox_Last8ScannerCols.Text = nLastScancount.ToString();
                 textBox_Last8ScannerCols.ForeColor = bTagMod ? Color.Red : Color.Black;
 

@@ -175,9 +175,9 @@ namespace Nova.LCT.UI
                                     }
                                     else
                                     {
-                                        // The count is used directly as the chip address here,
-                                        // while the first reset goes to ChipInfoList[0].addr.
-                                        _serverOperator.ICtrler.ReturnInitSetting((byte)_initFactoryCnt);
+                                        // The next reset goes to the next chip's address, as the
+                                        // first one goes to ChipInfoList[0].addr.
+                                        _serverOperator.ICtrler.ReturnInitSetting(_serverOperator.LedInf.ChipInfoList[_initFactoryCnt].addr);
                                     }
                                 }
                                 else

@@ -972,7 +972,7 @@ namespace Nova.LCT.UI
 			label_ns.Visible = !bChipTC62D722;
 
 			comboBox_GrayScale.Visible = !bChipTC62D722;
-			textBox_GrayScaleOf5042.Visible = !bChipTC62D722;
+			textBox_GrayScaleOf5042.Visible = false;
 
 			comboBox_TC62D722GrayScale.Visible = bChipTC62D722;
 		}
@@ -1811,6 +1811,19 @@ namespace Nova.LCT.UI
                 if (_hsLangTable != null && _hsLangTable.Contains("SelectGrayScale".ToLower()))
                 {
                     strTemp = (string)_hsLangTable["SelectGrayScale".ToLower()];
+                }
+
+                CustomMessageBox.ShowCustomMessageBox(ParentForm, strTemp);
+                return;
+            }
+
+            if (comboBox_Phase.SelectedIndex == -1)
+            {
+                string strTemp = "请选择相位!";
+
+                if (_hsLangTable != null && _hsLangTable.Contains("SelectPhase".ToLower()))
+                {
+                    strTemp = (string)_hsLangTable["SelectPhase".ToLower()];
                 }
 
                 CustomMessageBox.ShowCustomMessageBox(ParentForm, strTemp);

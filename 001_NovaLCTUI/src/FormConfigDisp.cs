@@ -101,8 +101,9 @@ namespace Nova.LCT.UI
 
                 // The whole panel is cleared to its own back colour first, so points that were
                 // removed do not remain.
-                Graph.FillRectangle(new SolidBrush(this.panel_DisplayZone.BackColor),
-                                            new Rectangle(0, 0, this.panel_DisplayZone.Width, this.panel_DisplayZone.Height));
+                SolidBrush brush = new SolidBrush(this.panel_DisplayZone.BackColor);
+                Graph.FillRectangle(brush, new Rectangle(0, 0, this.panel_DisplayZone.Width, this.panel_DisplayZone.Height));
+                brush.Dispose();
                 float X = 0f;
                 float Y = 0f;
                 float nWidthNew = 0.5f;
@@ -122,6 +123,8 @@ namespace Nova.LCT.UI
                     Y = _lightPointList[i] / this.panel_DisplayZone.Width;
                     Graph.DrawArc(pen, X, Y, nWidthNew, nHeightNew, nAngleX, nAngleY);
                 }
+                pen.Dispose();
+                Graph.Dispose();
             }
         }
 
@@ -158,12 +161,15 @@ namespace Nova.LCT.UI
                 {
                     Pen pen = new Pen(_pointColor);
                     Graph.DrawArc(pen, X, Y, nWidthNew, nHeightNew, nAngleX, nAngleY);
+                    pen.Dispose();
                 }
                 else
                 {
                     Pen pen = new Pen(Color.Black);
                     Graph.DrawArc(pen, X, Y, nWidthNew, nHeightNew, nAngleX, nAngleY);
+                    pen.Dispose();
                 }
+                Graph.Dispose();
                 bLight = !bLight;
             }
         }

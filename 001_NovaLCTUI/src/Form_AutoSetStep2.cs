@@ -71,6 +71,7 @@ namespace Nova.LCT.UI
                 {
                     if (res != FreamResults.OPT_SUCCESS)
                     {
+                        _bSetScanType = false;
                         this.InitOperFailed();
 
                         return;
@@ -167,6 +168,7 @@ namespace Nova.LCT.UI
                 {
                     if (res != FreamResults.OPT_SUCCESS)
                     {
+                        _bSetLowestCapability = false;
                         this.InitOperFailed();
 
                         return;

@@ -616,6 +616,7 @@ namespace Nova.LCT.UI
             // 
             // comboBox_SelStatus
             // 
+            this.comboBox_SelStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_SelStatus.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.comboBox_SelStatus.FormattingEnabled = true;
             this.comboBox_SelStatus.Location = new System.Drawing.Point(165, 106);

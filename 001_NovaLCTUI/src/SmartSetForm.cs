@@ -226,8 +226,9 @@ namespace Nova.LCT.UI
             _processForm.ProcessText = prepareForNextStep;
             // ShowDialog blocks this method until HideProcessForm closes the dialog or the user
             // exits. A new dialog is created on every call, and the exit handler is attached to
-            // that new dialog each time.
+            // that new dialog each time; a closed dialog is disposed.
             _processForm.ShowDialog();
+            _processForm.Dispose();
         }
 
         protected virtual void HideProcessForm()

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -128,7 +129,7 @@ namespace NovaLCT.Tests
         }
 
         [Fact]
-        public void AssignerStep_Direction_WhenAControllerCannotBeSized_ShowsFailed()
+        public void AssignerStep_DirectionOrUpDown_WhenAControllerCannotBeSized_ShowsFailed()
         {
             // Controller 1 has no module size: its scan board is 0 wide, so its new size is refused.
             string file = Settings(cs => Set(cs[1], "pixColsInMod", 0));
@@ -141,6 +142,18 @@ namespace NovaLCT.Tests
                 Assert.True(window.WaitFor(() => item.CurGuidStatus == GuidItem.GuidStatus.HasFailed));
                 Assert.Equal(ScannerAlignmentType.EndPoint, Chip(window, 1).ScannerAlignment);
                 Assert.Equal(256, Chip(window, 1).controllerInfo.width);
+            }
+            // Up/down: controller 1's first split (10) is pulled back to 8 and that size is taken; the
+            // size after its transmission write is refused (no module rows), and that marks the item.
+            file = Settings(cs => Set(cs[1], "ScannerCols", 10, "pixRowsInMod", 0));
+            using (TestWindow window = new TestWindow(file))
+            {
+                ConfigGuid_AssignerInfo page = OpenAssignerStep(window);
+                window.Click(Get<RadioButton>(page, "radioButton_UD"));
+
+                GuidItem item = window.Find<GuidItem>("guidItem_AssignerInfo");
+                Assert.True(window.WaitFor(() => item.CurGuidStatus == GuidItem.GuidStatus.HasFailed));
+                Assert.Equal(1024, Chip(window, 1).controllerInfo.width);
             }
         }
 
@@ -183,6 +196,20 @@ namespace NovaLCT.Tests
                 Assert.Equal(new[] { (uint)area.Width, (uint)area.Height }, new[] { map.RealWidth, map.RealHeight });
                 Assert.Equal(new[] { new Rectangle(0, 0, 256, 128), new Rectangle(256, 0, 256, 128) }, Field<List<Rectangle>>(map, "_rects"));
                 Assert.Equal(0, Field<int>(map, "_highLightIndex"));
+
+                // A scanner file loaded: the map follows the size it gives (boards of 4x2 modules, set and saved).
+                string file = Path.Combine(Path.GetTempPath(), "map-" + System.Guid.NewGuid().ToString("N") + ".scnr");
+                window.Click(window.Find<GuidItem>("guidItem_ScannerInfo"));
+                ConfigGuid_ScannerInfo scanner = window.Find<ConfigGuid_ScannerInfo>();
+                Get<NumericUpDown>(scanner, "numericUpDown_ModRows").Value = 2;
+                window.Click(Get<CrystalButton>(scanner, "crystalButton_SetHardware"));
+                Assert.True(window.WaitFor(() => window.Find<GuidItem>("guidItem_ScannerInfo").CurGuidStatus == GuidItem.GuidStatus.Finished));
+                Dialogs.ChooseFile(Field<SaveFileDialog>(scanner, "saveFileDialog_Save"), file);
+                window.Click(Get<CrystalButton>(scanner, "crystalButton_SaveAsFile"));
+                Dialogs.ChooseFile(Field<OpenFileDialog>(scanner, "openFileDialog_Load"), file);
+                window.Click(Get<CrystalButton>(scanner, "crystalButton_LoadFromFile"));
+                Assert.True(window.WaitFor(() => Field<List<Rectangle>>(map, "_rects").SequenceEqual(new[] { new Rectangle(0, 0, 256, 64), new Rectangle(256, 0, 256, 64) })));
+                File.Delete(file);
             }
         }
 

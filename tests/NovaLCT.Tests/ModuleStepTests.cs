@@ -199,8 +199,16 @@ namespace NovaLCT.Tests
                 Get<ComboBox>(step3, "comboBox_M1").SelectedIndex = 1;
                 window.Click(Get<CrystalButton>(step3, "crystalButton_nextStep"));
 
-                Assert.True(window.WaitFor(() => window.Messages.Count == 1));
-                Assert.Equal("选择错误,请正确选择观察到的屏上的现象!", window.Messages[0]);
+                // the same group in M1 and M2, then in M0 and M3
+                Get<ComboBox>(step3, "comboBox_M0").SelectedIndex = 0;
+                Get<ComboBox>(step3, "comboBox_M2").SelectedIndex = 1;
+                window.Click(Get<CrystalButton>(step3, "crystalButton_nextStep"));
+                Get<ComboBox>(step3, "comboBox_M2").SelectedIndex = 2;
+                Get<ComboBox>(step3, "comboBox_M3").SelectedIndex = 0;
+                window.Click(Get<CrystalButton>(step3, "crystalButton_nextStep"));
+
+                Assert.True(window.WaitFor(() => window.Messages.Count == 3));
+                Assert.All(window.Messages, text => Assert.Equal("选择错误,请正确选择观察到的屏上的现象!", text));
                 window.Pump(300);
                 Assert.False(step3.IsDisposed);
                 Assert.Equal(new byte[] { 0, 1, 2, 3 }, window.Operator.LedInf.ChipInfoList[1].RGBMapping);

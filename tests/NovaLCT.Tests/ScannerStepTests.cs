@@ -184,7 +184,7 @@ namespace NovaLCT.Tests
         }
 
         [Fact]
-        public void Set_RefusesChromaModeBeyond64x64_ColumnsBeyondTheMaximum_AndNoGrayLevel()
+        public void Set_RefusesChromaModeBeyond64x64_ColumnsBeyondTheMaximum_NoGrayLevel_AndNoPhase()
         {
             // chroma correction: 32x16 x 4 x 4 = 8192 pixels are beyond 64x64
             using (TestWindow window = OpenScannerStep(Settings(cs => cs.ForEach(c => c.Add(new XElement("coefMode", "ChromaMode"))))))
@@ -216,20 +216,32 @@ namespace NovaLCT.Tests
                 Assert.Equal("请选择灰度级数!", window.Messages[0]);
                 Assert.All(window.Operator.LedInf.ChipInfoList, chip => Assert.Equal(2, chip.Subfield4));
             }
+            // phase 9 is beyond unit cycle 8: none is chosen, none is sent
+            using (TestWindow window = OpenScannerStep(Settings("ShiftClockPhase", "9")))
+            {
+                Assert.Equal(-1, window.Find<ComboBox>("comboBox_Phase").SelectedIndex);
+                ClickButton(window, "crystalButton_SetHardware");
+                Assert.True(window.WaitFor(() => window.Messages.Count == 1));
+                Assert.Equal("请选择相位!", window.Messages[0]);
+                window.Pump(300);
+                Assert.All(window.Operator.LedInf.ChipInfoList, chip => Assert.Equal(9, chip.ShiftClockPhase));
+            }
         }
 
         [Fact]
         public void Set_AControllerRefusing_MarksTheStepFailed()
         {
-            // phase 9 is beyond unit cycle 8: shown, but not chosen, and sent so (255)
-            using (TestWindow window = OpenScannerStep(Settings("ShiftClockPhase", "9")))
+            // controller 1 has 255 scan boards in a row: 9 modules of 32 columns each make it too wide
+            using (TestWindow window = OpenScannerStep(Settings(cs => Set(cs[1], "ScannerCols", 255))))
             {
-                Assert.Equal(-1, window.Find<ComboBox>("comboBox_Phase").SelectedIndex);
+                window.Find<NumericUpDown>("numericUpDown_ModCols").Value = 9;
+                window.Find<NumericUpDown>("numericUpDown_ModRows").Value = 2;
 
                 ClickButton(window, "crystalButton_SetHardware");
 
                 Assert.True(window.WaitFor(() => StepStatus(window) == GuidItem.GuidStatus.HasFailed));
-                Assert.All(window.Operator.LedInf.ChipInfoList, chip => Assert.Equal(9, chip.ShiftClockPhase));
+                Assert.Equal(256, Chip(window, 1).controllerInfo.width);
+                Assert.Equal(9, Chip(window, 0).controllerInfo.modColsInScanner);
             }
         }
 
