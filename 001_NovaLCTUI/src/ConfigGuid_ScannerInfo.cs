@@ -784,9 +784,10 @@ namespace Nova.LCT.UI
 
 				// Hardware duty is stored as high cycles − 1. Example: 3 with a unit cycle of 8
 				// gives 4 × 100 / 8 = 50%.
-				comboBox_Occupy.Text = Convert.ToInt32(((float)(info.ShiftClockDutycycle + 1) * 100.0f / (float)this._unitCycle)).ToString();
+				int duty = Convert.ToInt32(((float)(info.ShiftClockDutycycle + 1) * 100.0f / (float)this._unitCycle));
+				comboBox_Occupy.Text = duty.ToString();
 
-				if (info.ShiftClockDutycycle > 100)
+				if (duty > 100)
 				{
 					comboBox_Occupy.ForeColor = Color.Red;
 					label_Occupy.ForeColor = Color.Red;
