@@ -440,8 +440,10 @@ namespace Nova.LCT.UI
                 {
                     System.Diagnostics.Trace.WriteLine("NovaLCT2009-UpdateProgramComboList:" + e.Message);
                 }
-                // This close is skipped when a record read throws, since the catch only logs.
-                xml.CloseXmlFile();
+                finally
+                {
+                    xml.CloseXmlFile();
+                }
             }
         }
 
@@ -533,6 +535,7 @@ namespace Nova.LCT.UI
                 return;
             }
             string[] str = xml.GetRecordProperty(this.comboBox_Program.SelectedIndex);
+            xml.CloseXmlFile();
             string strScanner = UC_ConfigGuid.GuidSysInf.ProgramDataFolder + "\\" + str[1];//扫描板
             if (strScanner == "" || !System.IO.File.Exists(strScanner))
             {

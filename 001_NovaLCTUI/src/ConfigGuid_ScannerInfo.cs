@@ -311,6 +311,7 @@ namespace Nova.LCT.UI
 			info.MaxInTwoPhase = 64;
 			info.MinInFourPhase = 8;
 			info.MaxInFourPhase = 64;
+			stc_ScannerTypeInf.Clear();
 			stc_ScannerTypeInf.Add(info);
 
 			for (int i = 0; i < stc_ScannerTypeInf.Count; i++)

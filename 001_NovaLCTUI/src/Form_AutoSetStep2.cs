@@ -206,10 +206,10 @@ namespace Nova.LCT.UI
                 return;
             }
 
-            if (_bSetDefaultAssignerInfo && (addr == 0))
+            if (_bSetDefaultAssignerInfo)
             {
-                // Each card sends three replies; the stage ends on the first WriteScannerAlignment
-                // from card 0, so later cards may still be replying when gamma starts.
+                // Each card sends three replies; the stage ends on the last card's
+                // WriteScannerAlignment, so a failure of any card is seen.
                 if ((info == "SetAssignerConnect") || (info == "WriteHorizontalTrans") || (info == "WriteScannerAlignment")) 
                 {
                     if (res != FreamResults.OPT_SUCCESS)
@@ -220,7 +220,7 @@ namespace Nova.LCT.UI
                         return;
                     }
 
-                    if (info == "WriteScannerAlignment")
+                    if ((info == "WriteScannerAlignment") && (addr == (lct.LedInf.ChipCount - 1)))
                     {
                         _bSetDefaultAssignerInfo = false;
                         this.SetDefaultGammaAndBright();
@@ -242,9 +242,9 @@ namespace Nova.LCT.UI
                         return;
                     }
 
-                    // SendGammaTable is sent last per card in SetDefaultGammaAndBright, so its
-                    // reply ends this stage.
-                    if (info == "SendGammaTable")
+                    // SendGammaTable is sent last per card in SetDefaultGammaAndBright, so the last
+                    // card's reply ends this stage.
+                    if ((info == "SendGammaTable") && (addr == (lct.LedInf.ChipCount - 1)))
                     {
                         _bSetGammaAndBright = false;
                         this.SetBlackScreen();
@@ -290,7 +290,8 @@ namespace Nova.LCT.UI
                 return;
             }
 
-            if (_bDisnableCoef && (addr == 0) && (info == "SetEnableCoefs_disable"))
+            // The stage ends on the last card's reply, or on the first failure of any card.
+            if (_bDisnableCoef && ((addr == (lct.LedInf.ChipCount - 1)) || (res != FreamResults.OPT_SUCCESS)) && (info == "SetEnableCoefs_disable"))
             {
                 _bDisnableCoef = false;
 
@@ -883,7 +884,7 @@ namespace Nova.LCT.UI
         }
 
         /// <summary>
-        /// Turns correction off on every card, but only card 0's reply is awaited.
+        /// Turns correction off on every card; the last card's reply is awaited.
         /// </summary>
         private void DisnnableCoef()
         {

@@ -327,22 +327,21 @@ namespace Nova.LCT.UI
 
             //加载为英文或者其它语言后的处理
             MultiLanguageUtils.ReadLanguageResource(lanFileName, "ConfigGuidInfo", ref _hsLangTable);
-            // The lookup key is the lowercase of the current static text. After a string is
-            // translated, the next lookup uses the translated text as the key, and a missing key
-            // keeps the current text.
-            if (_hsLangTable != null && _hsLangTable.Contains(stc_ControllerName.ToLower()))
+            // The lookup key is the Chinese default text, so a later change of language still
+            // finds it; a missing key keeps the current text.
+            if (_hsLangTable != null && _hsLangTable.Contains("控制器".ToLower()))
             {
-                stc_ControllerName = (string)_hsLangTable[stc_ControllerName.ToLower()];
+                stc_ControllerName = (string)_hsLangTable["控制器".ToLower()];
             }
 
-            if (_hsLangTable != null && _hsLangTable.Contains(stc_LoadInfo.ToLower()))
+            if (_hsLangTable != null && _hsLangTable.Contains("带载信息".ToLower()))
             {
-                stc_LoadInfo = (string)_hsLangTable[stc_LoadInfo.ToLower()];
+                stc_LoadInfo = (string)_hsLangTable["带载信息".ToLower()];
             }
 
-            if (_hsLangTable != null && _hsLangTable.Contains(stc_NoController.ToLower()))
+            if (_hsLangTable != null && _hsLangTable.Contains("当前无控制系统!".ToLower()))
             {
-                stc_NoController = (string)_hsLangTable[stc_NoController.ToLower()];
+                stc_NoController = (string)_hsLangTable["当前无控制系统!".ToLower()];
             }
 
             // This runs after the static strings are replaced so the controller item labels use
