@@ -1,6 +1,6 @@
 // Stand-in for the maker's common library, namespace LCT.Common: the enums shared by the
 // wizard, the server and the controllers, and the gamma parameter set (GammaParam).
-// Written from the callers in 001_NovaLCTUI/src. One member per meaning; where the numbers
+// Written from the callers in NovaLCTUI/src. One member per meaning; where the numbers
 // matter to a caller (array index, combo index, divisor, cast to another enum), the
 // member carries that number explicitly.
 using System;
