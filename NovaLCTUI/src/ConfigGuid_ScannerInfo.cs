@@ -30,8 +30,8 @@ namespace Nova.LCT.UI
 		}
 
 		/// <summary>
-		/// Static and shared by every instance. Init appends the scanner type each time a panel is
-		/// built, so the list and the scanner-type combo can hold repeated entries.
+		/// Static and shared by every instance. Init clears it and adds the scanner type each time a
+		/// panel is built, so it holds each entry once.
 		/// </summary>
 		public static List<ScannerTypeInfo> stc_ScannerTypeInf = new List<ScannerTypeInfo>();
 
