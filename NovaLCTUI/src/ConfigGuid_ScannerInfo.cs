@@ -1952,16 +1952,16 @@ namespace Nova.LCT.UI
 				dutyArg = Math.Min(dutyArg, (byte)(this._unitCycle * 0.75f));
 				dutyArg = Math.Max(dutyArg, (byte)(this._unitCycle * 0.25f));
 
-				byte ___1_ofSubField = 0;
-				byte ___2_ofSubField = 0;
-				byte ___3_ofSubField = 0;
-				byte ___4_ofSubField = 0;
+				byte subField1 = 0;
+				byte subField2 = 0;
+				byte subField3 = 0;
+				byte subField4 = 0;
 
 				// Other chips need the subfield split and an OE table file, written before the
 				// per-card loop sends it.
 				if (_moduleChip != ChipType.CHIP_MBI5042 && _moduleChip != ChipType.CHIP_TC62D722)
 				{
-					ScannerCapability.DivideSubFieldNumPerRef(_capability.SubFieldNumPerRef, ref ___1_ofSubField, ref ___2_ofSubField, ref ___3_ofSubField, ref ___4_ofSubField);
+					ScannerCapability.DivideSubFieldNumPerRef(_capability.SubFieldNumPerRef, ref subField1, ref subField2, ref subField3, ref subField4);
 					_capability.SaveAsOETableFile(_strOETableFile);
 				}
 
@@ -2001,8 +2001,8 @@ namespace Nova.LCT.UI
 					}
 					else
 					{
-						_serverOperator.ICtrler.SetSubfield(i, ___1_ofSubField, ___2_ofSubField, ___3_ofSubField, ___4_ofSubField);
-						UC_ConfigGuid.OutputDebugInfo("****设置1/4子场:" + ___1_ofSubField + "-" + ___2_ofSubField + "-" + ___3_ofSubField + "-" + ___4_ofSubField);
+						_serverOperator.ICtrler.SetSubfield(i, subField1, subField2, subField3, subField4);
+						UC_ConfigGuid.OutputDebugInfo("****设置1/4子场:" + subField1 + "-" + subField2 + "-" + subField3 + "-" + subField4);
 
 						_serverOperator.ICtrler.SetLightTimePerField(i, nLightTime);
 						UC_ConfigGuid.OutputDebugInfo("****点亮时间:" + nLightTime);
