@@ -1042,22 +1042,22 @@ namespace Nova.LCT.UI
 
 			if (_serverOperator != null && _serverOperator.IsHasChips())
 			{
-				ChipInfo info2 = _serverOperator.LedInf.ChipInfoList[0];
+				ChipInfo chipInfo = _serverOperator.LedInf.ChipInfoList[0];
 
 				// FieldRate is in hundredths of a hertz, and 0 means 60 Hz. Example: 6000 gives
 				// 60.
-				_vsFreq = info2.FieldRate == 0 ? 60 : info2.FieldRate / 100.0f;
+				_vsFreq = chipInfo.FieldRate == 0 ? 60 : chipInfo.FieldRate / 100.0f;
 				_fieldPeriod = this.GetVsPeriod();
 
-				_moduleChip = info2.chip;
-				_unitCycle = info2.ShiftClockFrequency;
-				_gclkCycle = info2.Subfield1;
-				_scanCount = TypeConvertor.GetScanCount(info2.scan);
-				_refreshNumPerVs = info2.Refresh60Hz;
+				_moduleChip = chipInfo.chip;
+				_unitCycle = chipInfo.ShiftClockFrequency;
+				_gclkCycle = chipInfo.Subfield1;
+				_scanCount = TypeConvertor.GetScanCount(chipInfo.scan);
+				_refreshNumPerVs = chipInfo.Refresh60Hz;
 
-				if (info2.chip != ChipType.ChipCount)
+				if (chipInfo.chip != ChipType.ChipCount)
 				{
-					label_LEDMode.Text = _chipName[(int)info2.chip];
+					label_LEDMode.Text = _chipName[(int)chipInfo.chip];
 				}
 				else
 				{
@@ -1066,9 +1066,9 @@ namespace Nova.LCT.UI
 
 				bool controlStatus = false;
 
-				if (info2.scan != ScanType.ScanCount)
+				if (chipInfo.scan != ScanType.ScanCount)
 				{
-					label_ScanModeType.Text = _scanName[(int)info2.scan];
+					label_ScanModeType.Text = _scanName[(int)chipInfo.scan];
 				}
 				else
 				{
@@ -1085,7 +1085,7 @@ namespace Nova.LCT.UI
 					if (info == "SetShiftClock" || info == "ReadShiftClock" || info == "loadCtrllerInfoComplete")
 					{
 						SetShiftClockControl();
-						SetPhaseControl(info2.ShiftClockPhase);
+						SetPhaseControl(chipInfo.ShiftClockPhase);
 					}
 
 					if (info == "Set60HzRefresh" || info == "Read60HzRefresh" || info == "SetChipType" || info == "ReadChipType" || info == "SetScanType" || info == "ReadScanType" || info == "loadCtrllerInfoComplete")
@@ -1111,7 +1111,7 @@ namespace Nova.LCT.UI
 						LightTimeCanSet(false);
 
 						//固定扫描方式，不能选择1/2.,....
-						if (info2.scan == ScanType.STATIC)
+						if (chipInfo.scan == ScanType.STATIC)
 						{
 							textBox_5042StaticRefreshRate.Visible = true;
 							comboBox_RefreshRate.Visible = false;
@@ -1136,7 +1136,7 @@ namespace Nova.LCT.UI
 
 						if (info == "SetLightTimePerField" || info == "ReadLightTimePerField" || info == "loadCtrllerInfoComplete" || info == "SetChipType" || info == "ReadChipType")
 						{
-							Set5042BlackTimeControl(info2.LightTimePerField);
+							Set5042BlackTimeControl(chipInfo.LightTimePerField);
 						}
 
 						if (_moduleChip == ChipType.CHIP_MBI5042)
@@ -1147,8 +1147,8 @@ namespace Nova.LCT.UI
 						{
 							if (info == "SetSubfield" || info == "ReadSubfield" || info == "loadCtrllerInfoComplete" || info == "SetChipType" || info == "ReadChipType")
 							{
-								SetTC62D722GrayScale(info2.Subfield3);
-								_grayBits = GrayBitsConvertor.GetGrayBitsFromHardwareBits(info2.Subfield3);
+								SetTC62D722GrayScale(chipInfo.Subfield3);
+								_grayBits = GrayBitsConvertor.GetGrayBitsFromHardwareBits(chipInfo.Subfield3);
 							}
 							_capabilityTC62D722.UpdateParameters(_unitCycle, _gclkCycle, _refreshNumPerVs, _scanCount, _fieldPeriod, _fBlackTime, (byte)_grayBits);
 						}
@@ -1165,7 +1165,7 @@ namespace Nova.LCT.UI
 						{
                             // The four subfield counts are summed before decoding gray bits and
                             // mode. If decoding fails, the capability labels are cleared.
-                            int nSubfieldNum = info2.Subfield1 + info2.Subfield2 + info2.Subfield3 + info2.Subfield4;
+                            int nSubfieldNum = chipInfo.Subfield1 + chipInfo.Subfield2 + chipInfo.Subfield3 + chipInfo.Subfield4;
 
                             if (ScannerCapability.GetGrayScaleAndMode(nSubfieldNum, ref _grayBits, ref _grayMode))
                             {
@@ -1192,7 +1192,7 @@ namespace Nova.LCT.UI
                             SetCapabilityControl();
 						}
 
-						numberTextBox_LightTime.Text = info2.LightTimePerField.ToString();
+						numberTextBox_LightTime.Text = chipInfo.LightTimePerField.ToString();
 						_maxLightTimeWhenSet = (_capability.TotalUnitNumPerSubField - 1) * _unitCycle;
 
 
@@ -1202,7 +1202,7 @@ namespace Nova.LCT.UI
 
 					bool error = false;
 
-					ControlRestrict.SetControlValue(numericUpDown_ModCols, info2.controllerInfo.modColsInScanner, out error);
+					ControlRestrict.SetControlValue(numericUpDown_ModCols, chipInfo.controllerInfo.modColsInScanner, out error);
 
 					if (error)
 					{
@@ -1213,7 +1213,7 @@ namespace Nova.LCT.UI
 						numericUpDown_ModCols.ForeColor = Color.Black;
 					}
 
-					ControlRestrict.SetControlValue(numericUpDown_ModRows, info2.controllerInfo.modRowsInScanner, out error);
+					ControlRestrict.SetControlValue(numericUpDown_ModRows, chipInfo.controllerInfo.modRowsInScanner, out error);
 
 					if (error)
 					{
