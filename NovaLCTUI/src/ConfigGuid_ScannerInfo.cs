@@ -379,7 +379,7 @@ namespace Nova.LCT.UI
 		private float GetVsPeriod()
 		{
 			// Milliseconds per field. Example: 60 Hz gives 16.67 ms.
-			return 1000.0f / Convert.ToSingle(_vsFreq);
+			return 1000.0f / _vsFreq;
 		}
 
 		/// <summary>
@@ -664,7 +664,7 @@ namespace Nova.LCT.UI
 				// upward. Example: 100 / 64 = 1.6 MHz.
 				for (int i = _maxUnitCycle; i >= _minUnitCycle; i--)
 				{
-					float clockFreq = (float)_clock / (float)i;
+					float clockFreq = (float)_clock / i;
 					string strClockFreq = clockFreq.ToString("f1");
 
 					// Cycles that round to the same one-decimal text are listed once, keeping the
@@ -688,7 +688,7 @@ namespace Nova.LCT.UI
 
 				for (int i = GCLK_MAX; i >= GCLK_MIN; i--)
 				{
-					float clockFreq = (float)_clock / (float)i;
+					float clockFreq = (float)_clock / i;
 					string strClockFreq = clockFreq.ToString("f1");
 
 					if (!comboBox_GclkFreq.Items.Contains(strClockFreq))
@@ -785,7 +785,7 @@ namespace Nova.LCT.UI
 
 				// Hardware duty is stored as high cycles − 1. Example: 3 with a unit cycle of 8
 				// gives 4 × 100 / 8 = 50%.
-				int duty = Convert.ToInt32(((float)(info.ShiftClockDutycycle + 1) * 100.0f / (float)this._unitCycle));
+				int duty = Convert.ToInt32(((info.ShiftClockDutycycle + 1) * 100.0f / this._unitCycle));
 				comboBox_Occupy.Text = duty.ToString();
 
 				if (duty > 100)
@@ -821,7 +821,7 @@ namespace Nova.LCT.UI
 
 			if (!exist)
 			{
-				float clockFreq = (float)_clock / (float)this._unitCycle;
+				float clockFreq = (float)_clock / this._unitCycle;
 				comboBox_ShiftClock.Text = clockFreq.ToString("f1");
 				comboBox_ShiftClock.ForeColor = Color.Red;
 				label_ShiftClock.ForeColor = Color.Red;
@@ -866,7 +866,7 @@ namespace Nova.LCT.UI
 
 			if (!exist)
 			{
-				float clockFreq = (float)_clock / (float)this._gclkCycle;
+				float clockFreq = (float)_clock / this._gclkCycle;
 				comboBox_GclkFreq.Text = clockFreq.ToString("f1");
 				comboBox_GclkFreq.ForeColor = Color.Red;
 				label_Gclk.ForeColor = Color.Red;
@@ -899,7 +899,7 @@ namespace Nova.LCT.UI
 			// matches, the reverse conversion is shown as text.
 			for (float f = 0.5f; f <= 3; f += 0.5f)
 			{
-				nBlackTimeArg = Convert.ToInt32(100.0f * f / (float)this._unitCycle);
+				nBlackTimeArg = Convert.ToInt32(100.0f * f / this._unitCycle);
 
 				if (nBlackTimeArg == blackTime)
 				{
@@ -1169,7 +1169,7 @@ namespace Nova.LCT.UI
 
                             if (ScannerCapability.GetGrayScaleAndMode(nSubfieldNum, ref _grayBits, ref _grayMode))
                             {
-                                _capability.UpdateParameters((int)_unitCycle, (int)_refreshNumPerVs, _scanCount, _grayBits, _grayMode, _fieldPeriod);
+                                _capability.UpdateParameters(_unitCycle, _refreshNumPerVs, _scanCount, _grayBits, _grayMode, _fieldPeriod);
 
                                 // Uses the triple layout from InitGrayControl. Example: 10 bits
                                 // HIGH gives index 8.
@@ -1188,7 +1188,7 @@ namespace Nova.LCT.UI
 						}
 						else
 						{
-							_capability.UpdateParameters((int)_unitCycle, (int)_refreshNumPerVs, _scanCount, _grayBits, _grayMode, _fieldPeriod);
+							_capability.UpdateParameters(_unitCycle, _refreshNumPerVs, _scanCount, _grayBits, _grayMode, _fieldPeriod);
                             SetCapabilityControl();
 						}
 
@@ -1572,7 +1572,7 @@ namespace Nova.LCT.UI
 				}
 				else
 				{
-					_capability.UpdateParameters((int)_unitCycle, (int)_refreshNumPerVs, _scanCount, _grayBits, _grayMode, _fieldPeriod);
+					_capability.UpdateParameters(_unitCycle, _refreshNumPerVs, _scanCount, _grayBits, _grayMode, _fieldPeriod);
 				}
 
 				SetCapabilityControl();
@@ -1644,7 +1644,7 @@ namespace Nova.LCT.UI
 				}
 				else
 				{
-					_capability.UpdateParameters((int)_unitCycle, (int)_refreshNumPerVs, _scanCount, _grayBits, _grayMode, _fieldPeriod);
+					_capability.UpdateParameters(_unitCycle, _refreshNumPerVs, _scanCount, _grayBits, _grayMode, _fieldPeriod);
 				}
 
 				SetCapabilityControl();
@@ -1692,7 +1692,7 @@ namespace Nova.LCT.UI
 						_grayMode = GrayModeType.HIGH;
 					}
 
-					_capability.UpdateParameters((int)_unitCycle, (int)_refreshNumPerVs, _scanCount, _grayBits, _grayMode, _fieldPeriod);
+					_capability.UpdateParameters(_unitCycle, _refreshNumPerVs, _scanCount, _grayBits, _grayMode, _fieldPeriod);
 				}
 
 				SetCapabilityControl();
