@@ -904,8 +904,7 @@ namespace Nova.LCT.UI
 				if (nBlackTimeArg == blackTime)
 				{
 					_fBlackTime = f;
-					int nSel = comboBox_LineBlanking.Items.IndexOf(f.ToString("f1"));
-					comboBox_LineBlanking.SelectedIndex = nSel;
+					comboBox_LineBlanking.SelectedIndex = comboBox_LineBlanking.Items.IndexOf(f.ToString("f1"));
 				    bExist = true;
 					break;
 				}
@@ -1530,8 +1529,6 @@ namespace Nova.LCT.UI
 
 			if (_moduleChip == ChipType.CHIP_MBI5042)
 			{
-				ChipInfo info = _serverOperator.LedInf.ChipInfoList[0];
-
 				Set5042GclkControl();
 			}
 		}
