@@ -144,9 +144,9 @@ namespace Nova.LCT.UI
             rgbParamA.M2 = GetValueFromColor(GetLedTypeFormComboBox(comboBox_M2));
             rgbParamA.M3 = GetValueFromColor(GetLedTypeFormComboBox(comboBox_M3));
 
-            // 255 is taken here as the byte value of InvalidChipGroup, which is returned for an
-            // unselected box.
-            if (255 == rgbParamA.M0 || 255 == rgbParamA.M1 || 255 == rgbParamA.M2 || 255 == rgbParamA.M3)
+            // InvalidChipGroup is returned for an unselected box.
+            if ((byte)LedParamVeriSingle.LedChipRgbGroupEnum.InvalidChipGroup == rgbParamA.M0 || (byte)LedParamVeriSingle.LedChipRgbGroupEnum.InvalidChipGroup == rgbParamA.M1
+                || (byte)LedParamVeriSingle.LedChipRgbGroupEnum.InvalidChipGroup == rgbParamA.M2 || (byte)LedParamVeriSingle.LedChipRgbGroupEnum.InvalidChipGroup == rgbParamA.M3)
             {
                 return false;
             }
