@@ -181,15 +181,14 @@ namespace Nova.LCT.UI
                     radioButton_Status3.Checked = false;
                     radioButton_Status4.Checked = false;
 
-                    // First argument stays RedAChipGroup in every state; the other four rotate by
-                    // one position per state, so each state lights a different group at a given
-                    // slot.
-                    _serverOperator.ICtrler.WriteRGBMapping((byte)RGBChipGroupEnum.RedAChipGroup, (byte)RGBChipGroupEnum.RedAChipGroup,
+                    // The address is card 0 in every state; the four groups rotate by one position
+                    // per state, so each state lights a different group at a given slot.
+                    _serverOperator.ICtrler.WriteRGBMapping(0, (byte)RGBChipGroupEnum.RedAChipGroup,
                         (byte)RGBChipGroupEnum.GreenChipGroup, (byte)RGBChipGroupEnum.BlueChipGroup, (byte)RGBChipGroupEnum.BlackOrBRedChipGroup);
                 }
                 else if (_dispIndex == 1)
                 {
-                    _serverOperator.ICtrler.WriteRGBMapping((byte)RGBChipGroupEnum.RedAChipGroup, (byte)RGBChipGroupEnum.BlackOrBRedChipGroup,
+                    _serverOperator.ICtrler.WriteRGBMapping(0, (byte)RGBChipGroupEnum.BlackOrBRedChipGroup,
                         (byte)RGBChipGroupEnum.RedAChipGroup, (byte)RGBChipGroupEnum.GreenChipGroup, (byte)RGBChipGroupEnum.BlueChipGroup);
                     radioButton_Status1.Checked = false;
                     radioButton_Status2.Checked = true;
@@ -198,7 +197,7 @@ namespace Nova.LCT.UI
                 }
                 else if (_dispIndex == 2)
                 {
-                    _serverOperator.ICtrler.WriteRGBMapping((byte)RGBChipGroupEnum.RedAChipGroup, (byte)RGBChipGroupEnum.GreenChipGroup,
+                    _serverOperator.ICtrler.WriteRGBMapping(0, (byte)RGBChipGroupEnum.GreenChipGroup,
                         (byte)RGBChipGroupEnum.BlueChipGroup, (byte)RGBChipGroupEnum.BlackOrBRedChipGroup, (byte)RGBChipGroupEnum.RedAChipGroup);
 
                     radioButton_Status1.Checked = false;
@@ -208,7 +207,7 @@ namespace Nova.LCT.UI
                 }
                 else
                 {
-                    _serverOperator.ICtrler.WriteRGBMapping((byte)RGBChipGroupEnum.RedAChipGroup, (byte)RGBChipGroupEnum.BlueChipGroup,
+                    _serverOperator.ICtrler.WriteRGBMapping(0, (byte)RGBChipGroupEnum.BlueChipGroup,
                         (byte)RGBChipGroupEnum.BlackOrBRedChipGroup, (byte)RGBChipGroupEnum.RedAChipGroup, (byte)RGBChipGroupEnum.GreenChipGroup);
 
                     radioButton_Status1.Checked = false;
