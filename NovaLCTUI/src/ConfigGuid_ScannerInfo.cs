@@ -508,11 +508,11 @@ namespace Nova.LCT.UI
 					// MHz divided by the divider. Example: 100 / 4 = 25 MHz.
 					float fGclkFreq = Convert.ToSingle(_clock) / Convert.ToSingle(_gclkCycle);
 					int grayScale = Convert.ToInt32(Math.Pow(2, _grayBits));
-					float fFieldPeriodBySpeed = (fGclkFreq * 1000 * 1000) / Math.Min(grayScale, _capability5042.MaxGclkNumPerRef);
+					float fRefreshRateBySpeed = (fGclkFreq * 1000 * 1000) / Math.Min(grayScale, _capability5042.MaxGclkNumPerRef);
 					// Rounded down to a whole multiple of the field rate. Example: 3000 at 60 Hz
 					// stays 3000, and 3010 becomes 3000.
-					fFieldPeriodBySpeed = (int)(fFieldPeriodBySpeed / _vsFreq) * _vsFreq;
-					textBox_5042StaticRefreshRate.Text = (fFieldPeriodBySpeed *  /*扫描板线宽度*/64).ToString();
+					fRefreshRateBySpeed = (int)(fRefreshRateBySpeed / _vsFreq) * _vsFreq;
+					textBox_5042StaticRefreshRate.Text = (fRefreshRateBySpeed *  /*扫描板线宽度*/64).ToString();
 				}
                 else if (_moduleChip == ChipType.CHIP_TC62D722 && info.scan == ScanType.STATIC)
 				{
@@ -988,8 +988,8 @@ namespace Nova.LCT.UI
 			ChipInfo info = _serverOperator.LedInf.ChipInfoList[0];
 			int lineLength = LCTServerOperator.GetScanLineLength(info.ScannerCascade, info.PointCountInDistribute, (byte)numericUpDown_ModCols.Value, (byte)numericUpDown_ModRows.Value);
 
-			float fFieldPeriodBySpeed = _capabilityTC62D722.GetRefreshNumOfStaticLed(lineLength) * _vsFreq;
-			textBox_5042StaticRefreshRate.Text = (fFieldPeriodBySpeed * /*扫描板线宽度*/64).ToString();
+			float fRefreshRateBySpeed = _capabilityTC62D722.GetRefreshNumOfStaticLed(lineLength) * _vsFreq;
+			textBox_5042StaticRefreshRate.Text = (fRefreshRateBySpeed * /*扫描板线宽度*/64).ToString();
 		}
 
 		private void UpdateBrtEfficiencyOfTC62Static()
