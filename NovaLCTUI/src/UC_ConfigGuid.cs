@@ -412,7 +412,7 @@ namespace Nova.LCT.UI
             }
 
             //清空界面
-            (this.grouper_Controller as Control).Controls.Clear();
+            this.grouper_Controller.Controls.Clear();
             this._controllerItemList.Clear();
 
             // There is one item per chip, and the list position is the controller address. For
@@ -420,7 +420,7 @@ namespace Nova.LCT.UI
             for (int index = 0; index < iCount; index++)
             {
                 GuidItem item = new GuidItem();
-                (item as Control).ForeColor = Color.Black;
+                item.ForeColor = Color.Black;
                 item.MoveTextColor = Color.LimeGreen;
                 item.MoveTextFont = new Font("新宋体", 9f, FontStyle.Underline | FontStyle.Bold);
                 item.NormalImage = Properties.Resources.GuidNode;
@@ -773,7 +773,7 @@ namespace Nova.LCT.UI
                     this._programCtr.Visible = true;
                     this.crystalButton_Next.Enabled = true;
                     this.grouper_Program.BackgroundGradientColor = Color.Cyan;
-                    (this.grouper_Program as Control).ForeColor = Color.Green;
+                    this.grouper_Program.ForeColor = Color.Green;
                     this.grouper_Program.GroupTitleFont = new Font(this.grouper_Program.Font, FontStyle.Bold);
                     this.GuidItem_LoadProgram.CurGuidStatus = GuidItem.GuidStatus.BeChosen;
                     break;
@@ -783,7 +783,7 @@ namespace Nova.LCT.UI
                     this.crystalButton_Last.Enabled = true;
                     this.crystalButton_Next.Enabled = true;
                     this.grouper_Module.BackgroundGradientColor = Color.Cyan;
-                    (this.grouper_Module as Control).ForeColor = Color.Green;
+                    this.grouper_Module.ForeColor = Color.Green;
                     // The Module title font is built from the Scanner grouper's font.
                     this.grouper_Module.GroupTitleFont = new Font(this.grouper_Scanner.Font, FontStyle.Bold);
                     this.guidItem_ModuleInfo.CurGuidStatus = GuidItem.GuidStatus.BeChosen;
@@ -794,7 +794,7 @@ namespace Nova.LCT.UI
                     this.crystalButton_Last.Enabled = true;
                     this.crystalButton_Next.Enabled = true;
                     this.grouper_Scanner.BackgroundGradientColor = Color.Cyan;
-                    (this.grouper_Scanner as Control).ForeColor = Color.Green;
+                    this.grouper_Scanner.ForeColor = Color.Green;
                     this.grouper_Scanner.GroupTitleFont = new Font(this.grouper_Scanner.Font, FontStyle.Bold);
                     this.guidItem_ScannerInfo.CurGuidStatus = GuidItem.GuidStatus.BeChosen;
                     break;
@@ -806,7 +806,7 @@ namespace Nova.LCT.UI
                     this.crystalButton_Last.Enabled = true;
                     this.crystalButton_Next.Enabled = true;
                     this.grouper_Controller.BackgroundGradientColor = Color.Cyan;
-                    (this.grouper_Controller as Control).ForeColor = Color.Green;
+                    this.grouper_Controller.ForeColor = Color.Green;
                     this.grouper_Controller.GroupTitleFont = new Font(this.grouper_Controller.Font, FontStyle.Bold);
                     break;
                 case GuidUIStep.Param:
@@ -816,7 +816,7 @@ namespace Nova.LCT.UI
                     // Param is treated as the last step, so Next is disabled here.
                     this.crystalButton_Next.Enabled = false;
                     this.grouper_SystemParam.BackgroundGradientColor = Color.Cyan;
-                    (this.grouper_SystemParam as Control).ForeColor = Color.Green;
+                    this.grouper_SystemParam.ForeColor = Color.Green;
                     this.grouper_SystemParam.GroupTitleFont = new Font(this.grouper_SystemParam.Font, FontStyle.Bold);
                     this.guidItem_BasicParam.CurGuidStatus = GuidItem.GuidStatus.BeChosen;
                     break;
@@ -826,7 +826,7 @@ namespace Nova.LCT.UI
                     this.crystalButton_Last.Enabled = true;
                     this.crystalButton_Next.Enabled = true;
                     this.Grouper_Assigner.BackgroundGradientColor = Color.Cyan;
-                    (this.Grouper_Assigner as Control).ForeColor = Color.Green;
+                    this.Grouper_Assigner.ForeColor = Color.Green;
                     this.Grouper_Assigner.GroupTitleFont = new Font(this.Grouper_Assigner.Font, FontStyle.Bold);
                     this.guidItem_AssignerInfo.CurGuidStatus = GuidItem.GuidStatus.BeChosen;
                     break;
@@ -857,17 +857,17 @@ namespace Nova.LCT.UI
             this.grouper_Scanner.BackgroundGradientColor = Color.LightSkyBlue;
             this.Grouper_Assigner.BackgroundGradientColor = Color.LightSkyBlue;
 
-            (this.grouper_Program as Control).ForeColor = Color.Black;
+            this.grouper_Program.ForeColor = Color.Black;
             this.grouper_Program.GroupTitleFont = new Font(this.grouper_Program.Font, FontStyle.Regular);
-            (this.grouper_Module as Control).ForeColor = Color.Black;
+            this.grouper_Module.ForeColor = Color.Black;
             this.grouper_Module.GroupTitleFont = new Font(this.grouper_Module.Font, FontStyle.Regular);
-            (this.grouper_Controller as Control).ForeColor = Color.Black;
+            this.grouper_Controller.ForeColor = Color.Black;
             this.grouper_Controller.GroupTitleFont = new Font(this.grouper_Controller.Font, FontStyle.Regular);
-            (this.grouper_SystemParam as Control).ForeColor = Color.Black;
+            this.grouper_SystemParam.ForeColor = Color.Black;
             this.grouper_SystemParam.GroupTitleFont = new Font(this.grouper_SystemParam.Font, FontStyle.Regular);
-            (this.grouper_Scanner as Control).ForeColor = Color.Black;
+            this.grouper_Scanner.ForeColor = Color.Black;
             this.grouper_Scanner.GroupTitleFont = new Font(this.grouper_Scanner.Font, FontStyle.Regular);
-            (this.Grouper_Assigner as Control).ForeColor = Color.Black;
+            this.Grouper_Assigner.ForeColor = Color.Black;
             this.Grouper_Assigner.GroupTitleFont = new Font(this.Grouper_Assigner.Font, FontStyle.Regular);
 
             // Only the selection mark is cleared; progress statuses set by OnGuidOperResEvent stay
@@ -1206,7 +1206,7 @@ namespace Nova.LCT.UI
             this.grouper_Program.Controls.Add(this.GuidItem_LoadProgram);
             this.grouper_Program.CustomGroupBoxColor = Color.White;
             this.grouper_Program.Font = new Font("新宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-            (this.grouper_Program as Control).ForeColor = Color.Green;
+            this.grouper_Program.ForeColor = Color.Green;
             this.grouper_Program.GroupImage = null;
             this.grouper_Program.GroupTitle = "控制系统程序";
             this.grouper_Program.GroupTitleBorder = false;
