@@ -202,10 +202,10 @@ namespace Nova.LCT.UI
                 }
                 else if ((!this._isShowGuidInf && value) && (this.tableLayoutPanel_Main.ColumnStyles.Count > 3))
                 {
-                    ColumnStyle style2 = this.tableLayoutPanel_Main.ColumnStyles[3];
-                    style2.SizeType = SizeType.Absolute;
-                    style2.Width = this.GUIDINFO_WIDTH;
-                    this.Width += (int)style2.Width;
+                    ColumnStyle style = this.tableLayoutPanel_Main.ColumnStyles[3];
+                    style.SizeType = SizeType.Absolute;
+                    style.Width = this.GUIDINFO_WIDTH;
+                    this.Width += (int)style.Width;
                 }
                 // The flag is stored last because both branches compare the old value with the new
                 // one to size the control only on a real change.
