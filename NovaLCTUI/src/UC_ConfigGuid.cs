@@ -718,7 +718,7 @@ namespace Nova.LCT.UI
                 //基本参数设置
                 case GuidOperStep.BasicParam:
                     this.guidItem_BasicParam.CurGuidStatus = stepStatus;
-                    // Only a FinishSend status from the basic parameter step raises
+                    // Only a Finished status from the basic parameter step raises
                     // GuidConfigFinished; other steps never raise it.
                     if (stepStatus == GuidItem.GuidStatus.Finished && _guidConfigFinished != null)
                     {
