@@ -412,12 +412,12 @@ namespace Nova.LCT.UI
                 {
                     int Count = xml.GetRecordCount();
                     this.label_VersionNo.Text = xml.GetVersion();
-                    string[] str = null;
+                    string[] record = null;
 
                     for (int i = 0; i < Count; i++)
                     {
-                        str = xml.GetRecordProperty(i);
-                        this.comboBox_Program.Items.Add(str[0]);
+                        record = xml.GetRecordProperty(i);
+                        this.comboBox_Program.Items.Add(record[0]);
                     }
                     // With no records the selection stays at -1, which makes the change button
                     // return at once.
@@ -534,9 +534,9 @@ namespace Nova.LCT.UI
                 CustomMessageBox.ShowCustomMessageBox(ParentForm, strInfo, "", MessageBoxButtons.OK, MessageBoxIconType.Error);
                 return;
             }
-            string[] str = xml.GetRecordProperty(this.comboBox_Program.SelectedIndex);
+            string[] record = xml.GetRecordProperty(this.comboBox_Program.SelectedIndex);
             xml.CloseXmlFile();
-            string strScanner = UC_ConfigGuid.GuidSysInf.ProgramDataFolder + "\\" + str[1];//扫描板
+            string strScanner = UC_ConfigGuid.GuidSysInf.ProgramDataFolder + "\\" + record[1];//扫描板
             if (strScanner == "" || !System.IO.File.Exists(strScanner))
             {
                 string strInfo = "找不到待加载程序文件:" + strScanner;
@@ -652,9 +652,9 @@ namespace Nova.LCT.UI
                     return;
                 }
 
-                string strScannerConverter = UC_ConfigGuid.GuidSysInf.ProgramDataFolder + "\\" + str[2];//扫描控板
-                string strAssigner = UC_ConfigGuid.GuidSysInf.ProgramDataFolder + "\\" + str[3];//分配板
-                string strController = UC_ConfigGuid.GuidSysInf.ProgramDataFolder + "\\" + str[4];//控制板
+                string strScannerConverter = UC_ConfigGuid.GuidSysInf.ProgramDataFolder + "\\" + record[2];//扫描控板
+                string strAssigner = UC_ConfigGuid.GuidSysInf.ProgramDataFolder + "\\" + record[3];//分配板
+                string strController = UC_ConfigGuid.GuidSysInf.ProgramDataFolder + "\\" + record[4];//控制板
                 // The three extra board files are checked only after the user confirms, and before
                 // any data is decrypted, so a missing file stops the operation before the hardware
                 // update begins.
