@@ -620,22 +620,22 @@ namespace Nova.LCT.UI
                 byte boardType = (byte)fs.ReadByte();
                 fs.Close();
 
-                bool iIsAllow = true;
+                bool bAllow = true;
                 if (boardType == 0xe0)
                 {
                     if (_serverOperator.LedInf.HardWareIdentification == HardWareIdentificationType.Talrerex3576_LED)
                     {
-                        iIsAllow = false;
+                        bAllow = false;
                     }
                 }
                 else if (boardType == 0xf0)
                 {
                     if (_serverOperator.LedInf.HardWareIdentification == HardWareIdentificationType.Talrerex3518_LED)
                     {
-                        iIsAllow = false;
+                        bAllow = false;
                     }
                 }
-                if (!iIsAllow)
+                if (!bAllow)
                 {
                     string strInfo = "所选程序与当前系统不匹配!";
                     if (_infoTable != null && _infoTable.Contains("NoMatchedProgram".ToLower()))
