@@ -109,8 +109,8 @@ namespace Nova.LCT.UI
                 float nWidthNew = 0.5f;
                 float nHeightNew = 0.5f;
 
-                float nAngleX = 45f;
-                float nAngleY = 270f;
+                float startAngle = 45f;
+                float sweepAngle = 270f;
 
                 Pen pen;
                 pen = new Pen(_pointColor);
@@ -121,7 +121,7 @@ namespace Nova.LCT.UI
                     // 135, index 140 lands at X 5, Y 1.
                     X = _lightPointList[i] % this.panel_DisplayZone.Width;
                     Y = _lightPointList[i] / this.panel_DisplayZone.Width;
-                    Graph.DrawArc(pen, X, Y, nWidthNew, nHeightNew, nAngleX, nAngleY);
+                    Graph.DrawArc(pen, X, Y, nWidthNew, nHeightNew, startAngle, sweepAngle);
                 }
                 pen.Dispose();
                 Graph.Dispose();
@@ -151,8 +151,8 @@ namespace Nova.LCT.UI
                 float nWidthNew = 0.5f;
                 float nHeightNew = 0.5f;
 
-                float nAngleX = 45f;
-                float nAngleY = 270f;
+                float startAngle = 45f;
+                float sweepAngle = 270f;
 
                 // A panel width of zero makes this division throw.
                 X = _lightPointList[_lightPointList.Count - 1] % this.panel_DisplayZone.Width;
@@ -160,13 +160,13 @@ namespace Nova.LCT.UI
                 if (bLight)
                 {
                     Pen pen = new Pen(_pointColor);
-                    Graph.DrawArc(pen, X, Y, nWidthNew, nHeightNew, nAngleX, nAngleY);
+                    Graph.DrawArc(pen, X, Y, nWidthNew, nHeightNew, startAngle, sweepAngle);
                     pen.Dispose();
                 }
                 else
                 {
                     Pen pen = new Pen(Color.Black);
-                    Graph.DrawArc(pen, X, Y, nWidthNew, nHeightNew, nAngleX, nAngleY);
+                    Graph.DrawArc(pen, X, Y, nWidthNew, nHeightNew, startAngle, sweepAngle);
                     pen.Dispose();
                 }
                 Graph.Dispose();
