@@ -563,7 +563,7 @@ namespace Nova.LCT.UI
         /// </summary>
         /// <param name="sender">引发事件的通信对象</param>
         /// <param name="e">事件附带的参数</param>
-        private void userControlGuid_LoadProgram_ClickLabel(object sender, EventArgs e)
+        private void GuidItem_LoadProgram_ClickLabel(object sender, EventArgs e)
         {
             // Clicking a step item jumps straight to that step, so steps need not be visited in
             // order.
@@ -1404,7 +1404,7 @@ namespace Nova.LCT.UI
             this.GuidItem_LoadProgram.Text = "系统程序配置";
             this.GuidItem_LoadProgram.TextColor = Color.Black;
             this.GuidItem_LoadProgram.TextFont = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
-            this.GuidItem_LoadProgram.ClickLabel += new EventHandler(this.userControlGuid_LoadProgram_ClickLabel);
+            this.GuidItem_LoadProgram.ClickLabel += new EventHandler(this.GuidItem_LoadProgram_ClickLabel);
             // 
             // guidItem_ModuleInfo
             // 
