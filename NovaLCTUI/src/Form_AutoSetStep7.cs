@@ -341,7 +341,7 @@ namespace Nova.LCT.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form_AutoSetStep6_Load(object sender, EventArgs e)
+        private void Form_AutoSetStep7_Load(object sender, EventArgs e)
         {
             InitParameters();
             LCTServerOperator opr = ConfigGuid_ModuleAutoSetting.ServerOper;
@@ -413,7 +413,7 @@ namespace Nova.LCT.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form_AutoSetStep6_FormClosing(object sender, FormClosingEventArgs e)
+        private void Form_AutoSetStep7_FormClosing(object sender, FormClosingEventArgs e)
         {            
             // The timer is stopped first so no tick touches the controller while the form is
             // closing.
@@ -434,7 +434,7 @@ namespace Nova.LCT.UI
        /// </summary>
        /// <param name="sender"></param>
        /// <param name="e"></param>
-        private void Form_AutoSetStep6_Shown(object sender, EventArgs e)
+        private void Form_AutoSetStep7_Shown(object sender, EventArgs e)
         {
             // The first state is sent immediately when the form appears, instead of waiting 3
             // seconds for the first tick.
@@ -987,9 +987,9 @@ namespace Nova.LCT.UI
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "智能设置向导6";
-            this.Load += new System.EventHandler(this.Form_AutoSetStep6_Load);
-            this.Shown += new System.EventHandler(this.Form_AutoSetStep6_Shown);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_AutoSetStep6_FormClosing);
+            this.Load += new System.EventHandler(this.Form_AutoSetStep7_Load);
+            this.Shown += new System.EventHandler(this.Form_AutoSetStep7_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_AutoSetStep7_FormClosing);
             this.ResumeLayout(false);
 
         }
