@@ -453,7 +453,7 @@ namespace Nova.LCT.UI
             }
         }
 
-        private void Form_AutoSetStep7_Load(object sender, EventArgs e)
+        private void Form_AutoSetStepPointDistribute_Load(object sender, EventArgs e)
         {
             // The grid is set up before the communication check, so it is sized even when the step
             // then ends.
@@ -488,7 +488,7 @@ namespace Nova.LCT.UI
             }
         }
 
-        private void Form_AutoSetStep7_FormClosing(object sender, FormClosingEventArgs e)
+        private void Form_AutoSetStepPointDistribute_FormClosing(object sender, FormClosingEventArgs e)
         {
             this._configForm.Close();
             // IsClosing stops a second finish event when the close was started by a step that
@@ -696,8 +696,8 @@ namespace Nova.LCT.UI
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "智能设置向导8";
-            this.Load += new System.EventHandler(this.Form_AutoSetStep7_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_AutoSetStep7_FormClosing);
+            this.Load += new System.EventHandler(this.Form_AutoSetStepPointDistribute_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_AutoSetStepPointDistribute_FormClosing);
             this.ResumeLayout(false);
         }
     }
