@@ -241,11 +241,11 @@ namespace Nova.LCT.UI
                 ControllerInfo tempControllerInfo = tempOper.LedInf.ChipInfoList[0].controllerInfo;
                 // These intervals are the same for every card, so they are worked out once from
                 // the first chip's data before the loop.
-                int tempScanInterval = LCTServerOperator.GetScanInterval(Form_AutoSetStep1.stc_CascadeType, Form_AutoSetStep4.stc_scanInterval, (int)tempControllerInfo.modColsInScanner);
-                int tempGroupInterval = LCTServerOperator.GetGroupInterval(Form_AutoSetStep1.stc_CascadeType, tempOper.LedInf.ChipInfoList[0].Datagroup, (int)tempControllerInfo.pixColsInMod, (int)tempControllerInfo.pixRowsInMod, (int)tempControllerInfo.modColsInScanner);
-                int tempTableInterval = LCTServerOperator.GetTableInterval(Form_AutoSetStep1.stc_CascadeType, tempOper.LedInf.ChipInfoList[0].Datagroup, (int)tempControllerInfo.pixColsInMod, (int)tempControllerInfo.pixRowsInMod, (int)tempControllerInfo.modColsInScanner);
+                int tempScanInterval = LCTServerOperator.GetScanInterval(Form_AutoSetStep1.stc_CascadeType, Form_AutoSetStep4.stc_scanInterval, tempControllerInfo.modColsInScanner);
+                int tempGroupInterval = LCTServerOperator.GetGroupInterval(Form_AutoSetStep1.stc_CascadeType, tempOper.LedInf.ChipInfoList[0].Datagroup, tempControllerInfo.pixColsInMod, tempControllerInfo.pixRowsInMod, tempControllerInfo.modColsInScanner);
+                int tempTableInterval = LCTServerOperator.GetTableInterval(Form_AutoSetStep1.stc_CascadeType, tempOper.LedInf.ChipInfoList[0].Datagroup, tempControllerInfo.pixColsInMod, tempControllerInfo.pixRowsInMod, tempControllerInfo.modColsInScanner);
 
-                int tempScanLineLength = LCTServerOperator.GetScanLineLength(Form_AutoSetStep1.stc_CascadeType, tempOper.LedInf.ChipInfoList[0].PointCountInDistribute, (int)tempControllerInfo.modColsInScanner, (int)tempControllerInfo.modRowsInScanner);
+                int tempScanLineLength = LCTServerOperator.GetScanLineLength(Form_AutoSetStep1.stc_CascadeType, tempOper.LedInf.ChipInfoList[0].PointCountInDistribute, tempControllerInfo.modColsInScanner, tempControllerInfo.modRowsInScanner);
                 // The byte loop counter assumes ChipCount is below 256. The send order matters,
                 // because UpdateControl treats the table reply as the last one.
                 for (byte i = 0; i < tempOper.LedInf.ChipCount; i++)
@@ -305,7 +305,7 @@ namespace Nova.LCT.UI
                 }
 
                 Nova.Control.Grid.GroupType tempGType = TypeConvertor.DataGroupTypeToGroupType(tempChipInfo.Datagroup, bHorCascade);
-                this.pointDistributer_Group.SetLedPointInfo((int)tempChipInfo.controllerInfo.pixColsInMod, (int)tempChipInfo.controllerInfo.pixRowsInMod, tempGType, tempLedType);
+                this.pointDistributer_Group.SetLedPointInfo(tempChipInfo.controllerInfo.pixColsInMod, tempChipInfo.controllerInfo.pixRowsInMod, tempGType, tempLedType);
             }
         }        
 
