@@ -340,10 +340,8 @@ namespace Nova.LCT.UI
                     }
                     // Only the low 16 bits are kept, so point indices above 65535 would wrap
                     // around.
-                    byte temp1 = (byte)temp;
-                    byte temp2 = (byte)(temp >> 8);
-                    file.WriteByte(temp1);
-                    file.WriteByte(temp2);
+                    file.WriteByte((byte)temp);
+                    file.WriteByte((byte)(temp >> 8));
                 }
                 file.Close();
             }
