@@ -178,10 +178,10 @@ namespace Nova.LCT.UI
 
                     ////sort all the scan line  from 0
                     int[] tempSortedScanModule = new int[scancount];
-                    bool[] tempBArray = new bool[scancount];
-                    for (int i = 0; i < tempBArray.Length; i++)
+                    bool[] tempScanRanked = new bool[scancount];
+                    for (int i = 0; i < tempScanRanked.Length; i++)
                     {
-                        tempBArray[i] = false;
+                        tempScanRanked[i] = false;
                     }
 
                     bool tempBLoopCana = true;
@@ -197,7 +197,7 @@ namespace Nova.LCT.UI
                         tempBLoopCana = false;
                         for (int i = 0; i < tempScanModuleArray.Length; i++)
                         {
-                            if (!tempBArray[i])
+                            if (!tempScanRanked[i])
                             {
                                 tempMinNum = tempScanModuleArray[i];
                                 tempBLoopCana = true;
@@ -211,7 +211,7 @@ namespace Nova.LCT.UI
                             ////get min num in last array                        
                             for (int i = 0; i < tempScanModuleArray.Length; i++)
                             {
-                                if (!tempBArray[i])
+                                if (!tempScanRanked[i])
                                 {
                                     if (tempScanModuleArray[i] < tempMinNum)
                                     {
@@ -221,7 +221,7 @@ namespace Nova.LCT.UI
                                 }
                             }
                             tempSortedScanModule[tempMinNumScan] = tempOrder;
-                            tempBArray[tempMinNumScan] = true;
+                            tempScanRanked[tempMinNumScan] = true;
                             tempOrder++;
                         }
                     }
@@ -332,16 +332,16 @@ namespace Nova.LCT.UI
                 file = new FileStream(this._dbtFileName, FileMode.Create, FileAccess.ReadWrite);
                 for (int i = 0; i < this.pointDistributer_Group.DistributePointCount; i++)
                 {
-                    int temp;
-                    if (!this.pointDistributer_Group.GetPointDistributeInFirstScan(i, out temp))
+                    int pointPosition;
+                    if (!this.pointDistributer_Group.GetPointDistributeInFirstScan(i, out pointPosition))
                     {
                         file.Close();
                         return false;
                     }
                     // Only the low 16 bits are kept, so point indices above 65535 would wrap
                     // around.
-                    file.WriteByte((byte)temp);
-                    file.WriteByte((byte)(temp >> 8));
+                    file.WriteByte((byte)pointPosition);
+                    file.WriteByte((byte)(pointPosition >> 8));
                 }
                 file.Close();
             }
