@@ -513,7 +513,7 @@ namespace Nova.LCT.UI
             if (null != oper && oper.IsHasChips())
             {
                 // Zero-based indexes of the states the user marked as all black.
-                List<int> usedScan = new List<int>();
+                List<int> unusedScan = new List<int>();
 
                 if (_scanParaCnt == 4)
                 {
@@ -534,22 +534,22 @@ namespace Nova.LCT.UI
 
                     if (1 == comboBox_Status1.SelectedIndex)
                     {
-                        usedScan.Add(0);
+                        unusedScan.Add(0);
                     }
 
                     if (1 == comboBox_Status2.SelectedIndex)
                     {
-                        usedScan.Add(1);
+                        unusedScan.Add(1);
                     }
 
                     if (1 == comboBox_Status3.SelectedIndex)
                     {
-                        usedScan.Add(2);
+                        unusedScan.Add(2);
                     }
 
                     if (1 == comboBox_Status4.SelectedIndex)
                     {
-                        usedScan.Add(3);
+                        unusedScan.Add(3);
                     }
 
                 }
@@ -575,43 +575,43 @@ namespace Nova.LCT.UI
 
                     if (1 == comboBox_Status1.SelectedIndex)
                     {
-                        usedScan.Add(0);
+                        unusedScan.Add(0);
                     }
 
                     if (1 == comboBox_Status2.SelectedIndex)
                     {
-                        usedScan.Add(1);
+                        unusedScan.Add(1);
                     }
 
                     if (1 == comboBox_Status3.SelectedIndex)
                     {
-                        usedScan.Add(2);
+                        unusedScan.Add(2);
                     }
 
                     if (1 == comboBox_Status4.SelectedIndex)
                     {
-                        usedScan.Add(3);
+                        unusedScan.Add(3);
                     }
 
 
                     if (1 == comboBox_Status5.SelectedIndex)
                     {
-                        usedScan.Add(4);
+                        unusedScan.Add(4);
                     }
 
                     if (1 == comboBox_Status6.SelectedIndex)
                     {
-                        usedScan.Add(5);
+                        unusedScan.Add(5);
                     }
 
                     if (1 == comboBox_Status7.SelectedIndex)
                     {
-                        usedScan.Add(6);
+                        unusedScan.Add(6);
                     }
 
                     if (1 == comboBox_Status8.SelectedIndex)
                     {
-                        usedScan.Add(7);
+                        unusedScan.Add(7);
                     }
 
                 }
@@ -640,83 +640,83 @@ namespace Nova.LCT.UI
 
                     if (1 == comboBox_Status1.SelectedIndex)
                     {
-                        usedScan.Add(0);
+                        unusedScan.Add(0);
                     }
 
                     if (1 == comboBox_Status2.SelectedIndex)
                     {
-                        usedScan.Add(1);
+                        unusedScan.Add(1);
                     }
 
                     if (1 == comboBox_Status3.SelectedIndex)
                     {
-                        usedScan.Add(2);
+                        unusedScan.Add(2);
                     }
 
                     if (1 == comboBox_Status4.SelectedIndex)
                     {
-                        usedScan.Add(3);
+                        unusedScan.Add(3);
                     }
 
 
                     if (1 == comboBox_Status5.SelectedIndex)
                     {
-                        usedScan.Add(4);
+                        unusedScan.Add(4);
                     }
 
                     if (1 == comboBox_Status6.SelectedIndex)
                     {
-                        usedScan.Add(5);
+                        unusedScan.Add(5);
                     }
 
                     if (1 == comboBox_Status7.SelectedIndex)
                     {
-                        usedScan.Add(6);
+                        unusedScan.Add(6);
                     }
 
                     if (1 == comboBox_Status8.SelectedIndex)
                     {
-                        usedScan.Add(7);
+                        unusedScan.Add(7);
                     }
 
                     if (1 == comboBox_Status9.SelectedIndex)
                     {
-                        usedScan.Add(8);
+                        unusedScan.Add(8);
                     }
 
                     if (1 == comboBox_Status10.SelectedIndex)
                     {
-                        usedScan.Add(9);
+                        unusedScan.Add(9);
                     }
 
                     if (1 == comboBox_Status11.SelectedIndex)
                     {
-                        usedScan.Add(10);
+                        unusedScan.Add(10);
                     }
 
                     if (1 == comboBox_Status12.SelectedIndex)
                     {
-                        usedScan.Add(11);
+                        unusedScan.Add(11);
                     }
 
                     if (1 == comboBox_Status13.SelectedIndex)
                     {
-                        usedScan.Add(12);
+                        unusedScan.Add(12);
                     }
 
                     if (1 == comboBox_Status14.SelectedIndex)
                     {
-                        usedScan.Add(13);
+                        unusedScan.Add(13);
                     }
 
                     if (1 == comboBox_Status15.SelectedIndex)
                     {
-                        usedScan.Add(14);
+                        unusedScan.Add(14);
                     }
 
                     if (1 == comboBox_Status16.SelectedIndex)
                     {
-                        usedScan.Add(15);
+                        unusedScan.Add(15);
                     }
 
                 }
@@ -724,7 +724,7 @@ namespace Nova.LCT.UI
                 // The number of black states must equal the cycle length minus the real scan
                 // count. For example, with 8 states and a real count of 6, exactly two combos must
                 // be black.
-                if (usedScan.Count != (_scanParaCnt - _scanRealParaCnt))
+                if (unusedScan.Count != (_scanParaCnt - _scanRealParaCnt))
                 {
                     string info = "无法支持当前所选现象!请重新选择或联系厂商!";
 
@@ -753,7 +753,7 @@ namespace Nova.LCT.UI
                 // 0.
                 for (int i = 0; i < _scanParaCnt; i++)
                 {
-                    if (!usedScan.Contains(i))
+                    if (!unusedScan.Contains(i))
                     {
                         scanLinePara[curIndex] = _scanLineArray[i];
                         curIndex++;
