@@ -94,12 +94,12 @@ namespace Nova.LCT.UI
                         // with 800 points, for example, still sends 512.
                         int pointCnt = ConfigGuid_ModuleAutoSetting.GetPointCountOfPointTable(ScanType.STATIC);
 
-                        lct.ICtrler.SetScanLineStringTotalLength(0, Math.Min(512, pointCnt));
-                        UC_ConfigGuid.OutputDebugInfo("****设置每扫线串长度:" + Math.Min(512, pointCnt).ToString());
+                        lct.ICtrler.SetScanLineStringTotalLength(0, Math.Min(ConstDefine.MAX_DBTPOINT_COUNT, pointCnt));
+                        UC_ConfigGuid.OutputDebugInfo("****设置每扫线串长度:" + Math.Min(ConstDefine.MAX_DBTPOINT_COUNT, pointCnt).ToString());
                         lct.ICtrler.SetTableInterval(0, 0);
                         UC_ConfigGuid.OutputDebugInfo("****设置表间隔:" + "0");
-                        lct.ICtrler.SetScanInterval(0, Math.Min(512, pointCnt));
-                        UC_ConfigGuid.OutputDebugInfo("****设置扫描间隔:" + Math.Min(512, pointCnt).ToString());
+                        lct.ICtrler.SetScanInterval(0, Math.Min(ConstDefine.MAX_DBTPOINT_COUNT, pointCnt));
+                        UC_ConfigGuid.OutputDebugInfo("****设置扫描间隔:" + Math.Min(ConstDefine.MAX_DBTPOINT_COUNT, pointCnt).ToString());
                         // SetGroupInterval must be sent last, because its reply is what closes the
                         // routing stage below.
                         lct.ICtrler.SetGroupInterval(0, 2048);
@@ -922,9 +922,9 @@ namespace Nova.LCT.UI
                 UC_ConfigGuid.GammaPara.EndX = 255;
                 UC_ConfigGuid.GammaPara.StartY = 0;
                 UC_ConfigGuid.GammaPara.EndY = 65535;
-                UC_ConfigGuid.GammaPara.GammaR = 2.8f;
-                UC_ConfigGuid.GammaPara.GammaG = 2.8f;
-                UC_ConfigGuid.GammaPara.GammaB = 2.8f;
+                UC_ConfigGuid.GammaPara.GammaR = (float)ConstDefine.DEFALUT_GAMMA;
+                UC_ConfigGuid.GammaPara.GammaG = (float)ConstDefine.DEFALUT_GAMMA;
+                UC_ConfigGuid.GammaPara.GammaB = (float)ConstDefine.DEFALUT_GAMMA;
 
                 for (byte i = 0; i < lct.LedInf.ChipCount; i++)
                 {
