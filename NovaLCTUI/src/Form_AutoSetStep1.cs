@@ -106,7 +106,7 @@ namespace Nova.LCT.UI
                   }
 
                     //7*1个扫描板的信息（组合右侧各昇显卡所见的点数）
-                    lctOper.SendModuleInfo(addr, pixelCols, pixelRows, (Byte)1, (Byte)1);
+                    lctOper.SendModuleInfo(addr, pixelCols, pixelRows, 1, 1);
                     UC_ConfigGuid.OutputDebugInfo("****设置控制板带载信息:" + pixelCols + "-" + pixelRows + "-"  + "1-1");//记录调试信息
                     //⒏数据组数
                     lctOper.ICtrler.SetDataGroupType(addr, dataGroup);

@@ -443,7 +443,7 @@ namespace Nova.LCT.UI
                     strMap += scanMap[i].ToString() + "-";
                 }
 
-                UC_ConfigGuid.OutputDebugInfo("****设置扫描线参数:" + strMap.ToString());
+                UC_ConfigGuid.OutputDebugInfo("****设置扫描线参数:" + strMap);
 
                 this.ShowProcessForm(AutoSetStepType.OE);
             }
@@ -636,7 +636,7 @@ namespace Nova.LCT.UI
                 frameRate = lct.LedInf.ChipInfoList[0].FieldRate == 0 ? 60 : (float)lct.LedInf.ChipInfoList[0].FieldRate / 100;
             }
 
-            float fieldTime = 1000 / (float)frameRate;//场时间
+            float fieldTime = 1000 / frameRate;//场时间
             GrayModeType grayMode = GrayModeType.F_Mode; //基础参数算法方式
 
             ScannerCapability scanCap = new ScannerCapability();
@@ -659,7 +659,7 @@ namespace Nova.LCT.UI
             {
                 byte scanDirection = 10;
                 byte refreshRate = 1;
-                byte dutyCycle = Convert.ToByte(4);
+                byte dutyCycle = 4;
                 int grayScale = 8;
 
                 ScannerCapability scanCap = GetLowestCapability(scanCnt);
@@ -734,7 +734,7 @@ namespace Nova.LCT.UI
                 frameRate = lct.LedInf.ChipInfoList[0].FieldRate == 0 ? 60 : (float)lct.LedInf.ChipInfoList[0].FieldRate / 100;
             }
 
-            float fieldTime = 1000 / (float)frameRate;//场时间
+            float fieldTime = 1000 / frameRate;//场时间
 
             byte DSPlines = 10; //刷新时间片
             float displayRate = 1; //时钟降频比
@@ -757,7 +757,7 @@ namespace Nova.LCT.UI
             {
                 byte scanDirection = 10;
                 byte refreshRate = 1;
-                byte dutyCycle = Convert.ToByte(4);
+                byte dutyCycle = 4;
                 byte GCLK = 10;
 
                 ScannerCapability5042 scanCap = GetLowestCapability5042(scanCnt);
@@ -817,9 +817,9 @@ namespace Nova.LCT.UI
                 frameRate = lct.LedInf.ChipInfoList[0].FieldRate == 0 ? 60 : (float)lct.LedInf.ChipInfoList[0].FieldRate / 100;
             }
 
-            float fieldTime = 1000 / (float)frameRate;//场时间
+            float fieldTime = 1000 / frameRate;//场时间
             byte DSPlines = 10; //刷新时间片
-            byte dutyCycle = Convert.ToByte(4);
+            byte dutyCycle = 4;
             int displayRate = (100 / scanDirection);
             byte clockPhase = 6;
 

@@ -180,7 +180,7 @@ namespace Nova.LCT.UI
                 // would not end.
                 for (byte chipPos = 0; chipPos < ServerOper.LedInf.ChipCount; chipPos++)
                 {
-                    ServerOper.ICtrler.WriteRGBMapping(chipPos, (byte)_rgbParamA.M0, (byte)_rgbParamA.M1, (byte)_rgbParamA.M2, (byte)_rgbParamA.M3);
+                    ServerOper.ICtrler.WriteRGBMapping(chipPos, _rgbParamA.M0, _rgbParamA.M1, _rgbParamA.M2, _rgbParamA.M3);
                     UC_ConfigGuid.OutputDebugInfo("****设置RGB映射:" + _rgbParamA.M0 + _rgbParamA.M1 + _rgbParamA.M2 + _rgbParamA.M3);
                 }
             }
@@ -202,7 +202,7 @@ namespace Nova.LCT.UI
                 _isResetRGBMapFailed = false;
                 // Chip 0 is set to the identity order 0,1,2,3, which gives a known baseline before
                 // the user picks what the screen shows.
-                ServerOper.ICtrler.WriteRGBMapping((byte)0, 0, 1, 2, 3);
+                ServerOper.ICtrler.WriteRGBMapping(0, 0, 1, 2, 3);
                 UC_ConfigGuid.OutputDebugInfo("****设置RGB映射:0123");
                 ShowProcessForm(AutoSetStepType.RGBMapping);
             }
