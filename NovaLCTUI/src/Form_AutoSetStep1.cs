@@ -374,9 +374,8 @@ namespace Nova.LCT.UI
             // the combo index equals the value minus 1 (1, 2 or 3). Unassigned cannot reach this
             // point because an empty selection was rejected above.
             Int32 value = (Int32)dataGroup;
-            Int32 result = total/value;
 
-            if ((result) >= MAXPOINT_INGROUP)
+            if ((total/value) >= MAXPOINT_INGROUP)
             {
                 strMessage = "当前模块大小超出了支持范围!";
                 if (_hsLangTable != null && _hsLangTable.Contains("UnsupportedSize".ToLower()))

@@ -477,10 +477,8 @@ namespace Nova.LCT.UI
                     byte low;
                     byte high;
 
-                    int value = i;
-
-                    low = (byte)((value & 0xff));
-                    high = (byte)((value & 0xff00) >> 8);
+                    low = (byte)((i & 0xff));
+                    high = (byte)((i & 0xff00) >> 8);
 
                     myOpen.WriteByte(low);
                     myOpen.WriteByte(high);
@@ -876,7 +874,7 @@ namespace Nova.LCT.UI
 
                     if (bBlackTime)
                     {
-                        lct.ICtrler.SetLightTimePerField(i, scanCap.BlackingTime); ;
+                        lct.ICtrler.SetLightTimePerField(i, scanCap.BlackingTime);
                         UC_ConfigGuid.OutputDebugInfo("****设置消隐时间:" + scanCap.BlackingTime);
                     }
                 }

@@ -151,7 +151,6 @@ namespace Nova.LCT.UI
             {
                 int xpos = serverOper.LedInf.ChipInfoList[0].controllerInfo.xpos;
                 int ypos = serverOper.LedInf.ChipInfoList[0].controllerInfo.ypos;
-                ChipInfo info = serverOper.LedInf.ChipInfoList[0];
                 int pixColsInMod = serverOper.LedInf.ChipInfoList[0].controllerInfo.pixColsInMod;
                 // Rounds up so every one of the TOTALPOINTCOUNT points gets a cell: with 0x4000
                 // (16384) points and 100 columns, 16384 / 100 = 163 rows plus one partial row
