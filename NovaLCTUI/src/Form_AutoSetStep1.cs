@@ -373,9 +373,9 @@ namespace Nova.LCT.UI
             // The enum value is used as the group count. This matches SetModuleInfoControl, where
             // the combo index equals the value minus 1 (1, 2 or 3). Unassigned cannot reach this
             // point because an empty selection was rejected above.
-            Int32 value = (Int32)dataGroup;
+            Int32 groupCount = (Int32)dataGroup;
 
-            if ((total/value) >= MAXPOINT_INGROUP)
+            if ((total/groupCount) >= MAXPOINT_INGROUP)
             {
                 strMessage = "当前模块大小超出了支持范围!";
                 if (_hsLangTable != null && _hsLangTable.Contains("UnsupportedSize".ToLower()))

@@ -461,7 +461,7 @@ namespace Nova.LCT.UI
                 System.IO.Directory.CreateDirectory(Path.GetDirectoryName(fileName));
             }
 
-            FileStream myOpen = null;
+            FileStream fileStream = null;
 
             try
             {
@@ -470,7 +470,7 @@ namespace Nova.LCT.UI
                     Directory.CreateDirectory(Path.GetDirectoryName(fileName));
                 }
 
-                myOpen = new FileStream(fileName, FileMode.Create, FileAccess.ReadWrite);
+                fileStream = new FileStream(fileName, FileMode.Create, FileAccess.ReadWrite);
 
                 for (int i = 0; i < pointCnt; i++)
                 {
@@ -480,17 +480,17 @@ namespace Nova.LCT.UI
                     low = (byte)((i & 0xff));
                     high = (byte)((i & 0xff00) >> 8);
 
-                    myOpen.WriteByte(low);
-                    myOpen.WriteByte(high);
+                    fileStream.WriteByte(low);
+                    fileStream.WriteByte(high);
                 }
 
-                myOpen.Close();
+                fileStream.Close();
             }
 
             catch (Exception ex)
             {
-                if (myOpen != null)
-                { myOpen.Close(); }
+                if (fileStream != null)
+                { fileStream.Close(); }
 
                 Trace.WriteLine(ex.Message);
 
@@ -622,7 +622,7 @@ namespace Nova.LCT.UI
         /// </summary>
         public static ScannerCapability GetLowestCapability(int scanCount)
         {
-            byte scanDirection = 10;
+            byte unitCycle = 10;
             byte refreshRate = 1;
             int grayScale = 8;
             float frameRate = 60;
@@ -639,7 +639,7 @@ namespace Nova.LCT.UI
 
             ScannerCapability scanCap = new ScannerCapability();
 
-            scanCap.UpdateParameters(scanDirection, refreshRate, scanCount, grayScale, grayMode, fieldTime);
+            scanCap.UpdateParameters(unitCycle, refreshRate, scanCount, grayScale, grayMode, fieldTime);
      
             return scanCap;
         }
@@ -655,7 +655,7 @@ namespace Nova.LCT.UI
 
             if (lct != null && lct.IsHasChips())
             {
-                byte scanDirection = 10;
+                byte unitCycle = 10;
                 byte refreshRate = 1;
                 byte dutyCycle = 4;
                 int grayScale = 8;
@@ -677,8 +677,8 @@ namespace Nova.LCT.UI
                 {
                     if (bClock)
                     {
-                        lct.ICtrler.SetShiftClock(i, scanDirection,6, dutyCycle);
-                        UC_ConfigGuid.OutputDebugInfo("****设置移位时钟:" + scanDirection.ToString() 
+                        lct.ICtrler.SetShiftClock(i, unitCycle,6, dutyCycle);
+                        UC_ConfigGuid.OutputDebugInfo("****设置移位时钟:" + unitCycle.ToString() 
                                                    +"-相位:6-占空比:" + dutyCycle.ToString());
                     }
 
@@ -696,8 +696,8 @@ namespace Nova.LCT.UI
                     {
                         // Light time is one less than the shift units per subfield, times the
                         // clock setting; with 41 units and a clock of 10 it is 400.
-                        lct.ICtrler.SetLightTimePerField(i, (scanCap.TotalUnitNumPerSubField-1) * scanDirection);
-                        UC_ConfigGuid.OutputDebugInfo("****设置点亮时间:" + ((scanCap.TotalUnitNumPerSubField-1) * scanDirection).ToString());
+                        lct.ICtrler.SetLightTimePerField(i, (scanCap.TotalUnitNumPerSubField-1) * unitCycle);
+                        UC_ConfigGuid.OutputDebugInfo("****设置点亮时间:" + ((scanCap.TotalUnitNumPerSubField-1) * unitCycle).ToString());
                     }
 
                     if(bRefresh)
@@ -721,7 +721,7 @@ namespace Nova.LCT.UI
 
         public static ScannerCapability5042 GetLowestCapability5042(int scanCount)
         {
-            byte scanDirection = 10;
+            byte unitCycle = 10;
             byte refreshRate = 1;
             float frameRate = 60;
 
@@ -738,7 +738,7 @@ namespace Nova.LCT.UI
             float displayRate = 1; //时钟降频比
 
             ScannerCapability5042 scanCap = new ScannerCapability5042();
-            scanCap.UpdateParameters(scanDirection, DSPlines, refreshRate, scanCount, fieldTime, displayRate);
+            scanCap.UpdateParameters(unitCycle, DSPlines, refreshRate, scanCount, fieldTime, displayRate);
 
             return scanCap;
         }
@@ -753,7 +753,7 @@ namespace Nova.LCT.UI
 
             if (lct != null && lct.IsHasChips())
             {
-                byte scanDirection = 10;
+                byte unitCycle = 10;
                 byte refreshRate = 1;
                 byte dutyCycle = 4;
                 byte GCLK = 10;
@@ -764,8 +764,8 @@ namespace Nova.LCT.UI
                 {
                     if (bClock)
                     {
-                        lct.ICtrler.SetShiftClock(i, scanDirection, 6, dutyCycle);
-                        UC_ConfigGuid.OutputDebugInfo("****设置DCLK:" + scanDirection + "-相位:6-占空比:" + dutyCycle);
+                        lct.ICtrler.SetShiftClock(i, unitCycle, 6, dutyCycle);
+                        UC_ConfigGuid.OutputDebugInfo("****设置DCLK:" + unitCycle + "-相位:6-占空比:" + dutyCycle);
 
                         //对5042的DCLK和GCLK两个值进行写入
                         lct.ICtrler.SetSubfield(i, GCLK, 0, 0, 0);
@@ -803,7 +803,7 @@ namespace Nova.LCT.UI
         /// </summary>
         public static void SetLowestCapabilityTC62D722(int scanCnt, bool bClock, bool bTotalUnitNum, bool bBlackTime, bool bRefresh)
         {
-            byte scanDirection = 10;
+            byte unitCycle = 10;
             byte refreshRate = 1;
             float frameRate = 60;
             byte actTotalUnitNumFlag = 10;
@@ -818,21 +818,21 @@ namespace Nova.LCT.UI
             float fieldTime = 1000 / frameRate;//场时间
             byte DSPlines = 10; //刷新时间片
             byte dutyCycle = 4;
-            int displayRate = (100 / scanDirection);
+            int displayRate = (100 / unitCycle);
             byte clockPhase = 6;
 
             if (lct != null && lct.IsHasChips())
             {
                 ScannerCapabilityTC62D722 scanCap = new ScannerCapabilityTC62D722();
-                scanCap.UpdateParameters(scanDirection, DSPlines, refreshRate, scanCnt, fieldTime, displayRate, actTotalUnitNumFlag);
+                scanCap.UpdateParameters(unitCycle, DSPlines, refreshRate, scanCnt, fieldTime, displayRate, actTotalUnitNumFlag);
 
                 for (byte i = 0; i < lct.LedInf.ChipCount; i++)
                 {
                     ///参数触发条件判断
                     if (bClock)
                     {
-                        lct.ICtrler.SetShiftClock(i, scanDirection, clockPhase, dutyCycle);
-                        UC_ConfigGuid.OutputDebugInfo("****设置DCLK:" + scanDirection + "-相位:" + clockPhase + "-占空比:" + dutyCycle);
+                        lct.ICtrler.SetShiftClock(i, unitCycle, clockPhase, dutyCycle);
+                        UC_ConfigGuid.OutputDebugInfo("****设置DCLK:" + unitCycle + "-相位:" + clockPhase + "-占空比:" + dutyCycle);
 
                         byte grayRate = GrayBitsConvertor.GetHardwareGrayBitsFromBits(actTotalUnitNumFlag);
 

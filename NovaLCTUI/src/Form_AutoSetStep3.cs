@@ -77,14 +77,14 @@ namespace Nova.LCT.UI
                         _isResetRGBMap = false;
                         if (_isResetRGBMapFailed)
                         {
-                            string tmpString = "重置RGB映射参数失败!";
+                            string warning = "重置RGB映射参数失败!";
                             // The built-in message is the fallback; lookups use the lowercased
                             // key.
                             if (_hsLangTable != null && _hsLangTable.Contains("ResetRGBMapFailed".ToLower()))
                             {
-                                tmpString = (string)_hsLangTable["ResetRGBMapFailed".ToLower()];
+                                warning = (string)_hsLangTable["ResetRGBMapFailed".ToLower()];
                             }
-                            CustomMessageBox.ShowCustomMessageBox(this, tmpString);
+                            CustomMessageBox.ShowCustomMessageBox(this, warning);
                             InvokeFinishEvent(AutoSetStepType.RGBMapping, false);
                             HideProcessForm();
                             this.Close();
@@ -120,12 +120,12 @@ namespace Nova.LCT.UI
                             {
                                 _isParamA = false;
                             }
-                            string tmpString = "OERGB映射设置失败!";
+                            string warning = "OERGB映射设置失败!";
                             if (_hsLangTable != null && _hsLangTable.Contains("RGBMapFailed".ToLower()))
                             {
-                                tmpString = (string)_hsLangTable["RGBMapFailed".ToLower()];
+                                warning = (string)_hsLangTable["RGBMapFailed".ToLower()];
                             }
-                            CustomMessageBox.ShowCustomMessageBox(this, tmpString);
+                            CustomMessageBox.ShowCustomMessageBox(this, warning);
                             InvokeFinishEvent(AutoSetStepType.RGBMapping, false);
                             this.Close();
                         }
@@ -158,13 +158,13 @@ namespace Nova.LCT.UI
             // choice nothing is sent and the step stays open.
             if (!smartSet_RGB.GetRGBParam(ref _rgbParamA))
             {
-                string tmpString = "选择错误,请正确选择观察到的屏上的现象!";
+                string warning = "选择错误,请正确选择观察到的屏上的现象!";
 
                 if (_hsLangTable != null && _hsLangTable.Contains("SelectRGB".ToLower()))
                 {
-                    tmpString = (string)_hsLangTable["SelectRGB".ToLower()];
+                    warning = (string)_hsLangTable["SelectRGB".ToLower()];
                 }
-                CustomMessageBox.ShowCustomMessageBox(this, tmpString, "Error", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+                CustomMessageBox.ShowCustomMessageBox(this, warning, "Error", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 return false;
             }
             smartSet_RGB.SetStatusSwitch(false);

@@ -93,7 +93,7 @@ namespace Nova.LCT.UI
         {
             int xpos;
             int ypos;
-            int w;
+            int pixColsInMod;
             int pixRowsInMod;
             int width;
             int height;
@@ -106,7 +106,7 @@ namespace Nova.LCT.UI
                 ChipInfo info = serverOper.LedInf.ChipInfoList[0];
                 xpos = serverOper.LedInf.ChipInfoList[0].controllerInfo.xpos;
                 ypos = serverOper.LedInf.ChipInfoList[0].controllerInfo.ypos;
-                w = serverOper.LedInf.ChipInfoList[0].controllerInfo.pixColsInMod;
+                pixColsInMod = serverOper.LedInf.ChipInfoList[0].controllerInfo.pixColsInMod;
                 pixRowsInMod = serverOper.LedInf.ChipInfoList[0].controllerInfo.pixRowsInMod;
                 // In a one-group zone, the module is split by the data group count, along its rows
                 // when the scanners cascade vertically and along its columns otherwise. For
@@ -117,18 +117,18 @@ namespace Nova.LCT.UI
                     int groupCount = Convert.ToInt32(info.Datagroup);
                     if ((info.ScannerCascade == ScannerCascadeType.Vertical) || (info.ScannerCascade == ScannerCascadeType.VeryTrue))
                     {
-                        width = w;
+                        width = pixColsInMod;
                         height = pixRowsInMod / groupCount;
                     }
                     else
                     {
-                        width = w / groupCount;
+                        width = pixColsInMod / groupCount;
                         height = pixRowsInMod;
                     }
                 }
                 else
                 {
-                    width = w;
+                    width = pixColsInMod;
                     height = pixRowsInMod;
                 }
                 // The zone must be set before Show so the window paints the new zone. The position
