@@ -175,7 +175,7 @@ namespace Nova.LCT.UI
                     }
 
                     // The final reply differs by chip: SendOETable for the general routine,
-                    // SetLightTimePerField for HC5042 and TC62D722, which send no OE table. If the
+                    // SetLightTimePerField for MBI5042 and TC62D722, which send no OE table. If the
                     // order of sends in those routines changes, this test must change too.
                     if ((addr == (lct.LedInf.ChipCount - 1)) && (((info == "SendOETable") && (lct.LedInf.ChipInfoList[0].chip != ChipType.CHIP_MBI5042)) || ((info == "SetLightTimePerField") && (lct.LedInf.ChipInfoList[0].chip == ChipType.CHIP_MBI5042))
                         || ((info == "SetLightTimePerField") && (lct.LedInf.ChipInfoList[0].chip == ChipType.CHIP_TC62D722))))
@@ -418,8 +418,8 @@ namespace Nova.LCT.UI
                 lct.ICtrler.SetScanType(0, ScanType.S16_Scan);
                 UC_ConfigGuid.OutputDebugInfo("****设置扫描方式16扫");
 
-                // Default map is one line per scan slot. DecodeType11 uses single-bit codes 1, 2,
-                // 4, 8 with the rest 0; DecodeType66 uses the inverted codes 14, 13, 11, 7 with
+                // Default map is one line per scan slot. NonDecodeH uses single-bit codes 1, 2,
+                // 4, 8 with the rest 0; NonDecodeL uses the inverted codes 14, 13, 11, 7 with
                 // the rest 15.
                 byte[] scanMap = new byte[16] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15 };
                 if (lct.LedInf.ChipInfoList[0].decode == DecodeType.NonDecodeH)
@@ -744,7 +744,7 @@ namespace Nova.LCT.UI
         }
 
         /// <summary>
-        /// HC5042 version: GCLK is written through SetSubfield's first argument, and the blanking
+        /// MBI5042 version: GCLK is written through SetSubfield's first argument, and the blanking
         /// time through SetLightTimePerField, sent last per card as the reply handler expects.
         /// </summary>
         public static void SetLowestCapability5042(int scanCnt, bool bClock, bool bTotalUnitNum, bool bBlackTime, bool bRefresh)
