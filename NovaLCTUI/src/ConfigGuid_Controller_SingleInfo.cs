@@ -45,7 +45,7 @@ namespace Nova.LCT.UI
         private CrystalButton crystalButton_SetCtrllerInf;
         private Panel panel_AssignerLoadInfo;
         private CrystalButton crystalButton_AdvSetting;
-        private GuidOperEventHandler h;
+        private GuidOperEventHandler _guidOperResHandler;
         private ChipInfo _curChipInfo;
         private Size _maxSize;
         private Size _minSize;
@@ -510,12 +510,12 @@ namespace Nova.LCT.UI
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this.h = (GuidOperEventHandler) Delegate.Combine(this.h, value);
+                this._guidOperResHandler = (GuidOperEventHandler) Delegate.Combine(this._guidOperResHandler, value);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this.h = (GuidOperEventHandler) Delegate.Remove(this.h, value);
+                this._guidOperResHandler = (GuidOperEventHandler) Delegate.Remove(this._guidOperResHandler, value);
             }
         }
 
@@ -691,11 +691,11 @@ namespace Nova.LCT.UI
                             {
                                 this._isSetScannerColRow = false;
                                 GuidItem.GuidStatus guidStatus = this._isSetScanColRowHasFailed ? GuidItem.GuidStatus.HasFailed : GuidItem.GuidStatus.Finished;
-                                if (this.h != null)
+                                if (this._guidOperResHandler != null)
                                 {
                                     // The handler is invoked asynchronously, so subscribers run
                                     // off the calling thread and must marshal any UI work.
-                                    this.h.BeginInvoke(GuidOperStep.ControllerInfo, guidStatus, addr, null, null);
+                                    this._guidOperResHandler.BeginInvoke(GuidOperStep.ControllerInfo, guidStatus, addr, null, null);
                                 }
                             }
                         }
@@ -714,10 +714,10 @@ namespace Nova.LCT.UI
                     if (this._isSetPos)
                     {
                         this._isSetPos = false;
-                        if (this.h != null)
+                        if (this._guidOperResHandler != null)
                         {
                             GuidItem.GuidStatus guidStatus = (res == FreamResults.OPT_SUCCESS) ? GuidItem.GuidStatus.Finished : GuidItem.GuidStatus.HasFailed;
-                            this.h.BeginInvoke(GuidOperStep.ControllerInfo, guidStatus, addr, null, null);
+                            this._guidOperResHandler.BeginInvoke(GuidOperStep.ControllerInfo, guidStatus, addr, null, null);
                         }
                     }
                 }
@@ -734,10 +734,10 @@ namespace Nova.LCT.UI
                     if (this._isSetSize)
                     {
                         this._isSetSize = false;
-                        if (this.h != null)
+                        if (this._guidOperResHandler != null)
                         {
                             GuidItem.GuidStatus guidStatus = (res == FreamResults.OPT_SUCCESS) ? GuidItem.GuidStatus.Finished : GuidItem.GuidStatus.HasFailed;
-                            this.h.BeginInvoke(GuidOperStep.ControllerInfo, guidStatus, addr, null, null);
+                            this._guidOperResHandler.BeginInvoke(GuidOperStep.ControllerInfo, guidStatus, addr, null, null);
                         }
                     }
                 }
@@ -802,9 +802,9 @@ namespace Nova.LCT.UI
                 this._isSetPos = true;
 
                 this._serverOperator.ICtrler.SetPos(this._curChipInfo.addr, Left, Top);
-                if (this.h != null)
+                if (this._guidOperResHandler != null)
                 {
-                    this.h.BeginInvoke(GuidOperStep.ControllerInfo, GuidItem.GuidStatus.Waiting, this._curChipInfo.addr, null, null);
+                    this._guidOperResHandler.BeginInvoke(GuidOperStep.ControllerInfo, GuidItem.GuidStatus.Waiting, this._curChipInfo.addr, null, null);
                 }
             }
         }
@@ -825,9 +825,9 @@ namespace Nova.LCT.UI
                 this._isSetSize = true;
 
                 this._serverOperator.ICtrler.SetSize(this._curChipInfo.addr, width, height);
-                if (this.h != null)
+                if (this._guidOperResHandler != null)
                 {
-                    this.h.BeginInvoke(GuidOperStep.ControllerInfo, GuidItem.GuidStatus.Waiting, this._curChipInfo.addr, null, null);
+                    this._guidOperResHandler.BeginInvoke(GuidOperStep.ControllerInfo, GuidItem.GuidStatus.Waiting, this._curChipInfo.addr, null, null);
                 }
             }
         }
@@ -1045,9 +1045,9 @@ namespace Nova.LCT.UI
                 this._serverOperator.ICtrler.SetAssignerFirst8CarryRows(this._curChipInfo.addr, this._udAssingerConfig.First8PixelRows);
             }
 
-            if (this.h != null)
+            if (this._guidOperResHandler != null)
             {
-                this.h.BeginInvoke(GuidOperStep.ControllerInfo, GuidItem.GuidStatus.Waiting, this._curChipInfo.addr, null, null);
+                this._guidOperResHandler.BeginInvoke(GuidOperStep.ControllerInfo, GuidItem.GuidStatus.Waiting, this._curChipInfo.addr, null, null);
             }
             #endregion
         }
