@@ -353,7 +353,7 @@ namespace Nova.LCT.UI
             _isLastTransReplied = false;
             AssignerConnectType connType;
             int connHeight;
-            int chipHeight;
+            int chipWidth;
             for (byte chipAddr = 0; chipAddr < _serverOperator.LedInf.ChipCount; chipAddr++)
             {
                 // Only distributor 0 of each chip is read and written. A chip that is already
@@ -371,10 +371,10 @@ namespace Nova.LCT.UI
                     // scan board × 8. For example, 16 × 4 × 8 gives a width of 512.
                     if (splitPos1 > 8)
                     {// 将分割点后移动，防止大于8口
-                        chipHeight = _serverOperator.LedInf.ChipInfoList[chipAddr].controllerInfo.pixColsInMod * _serverOperator.LedInf.ChipInfoList[chipAddr].controllerInfo.modColsInScanner * 8;
+                        chipWidth = _serverOperator.LedInf.ChipInfoList[chipAddr].controllerInfo.pixColsInMod * _serverOperator.LedInf.ChipInfoList[chipAddr].controllerInfo.modColsInScanner * 8;
                         // The controller size is written before the new split point, and the
                         // height is kept as stored.
-                        _serverOperator.SetControllerSize(chipAddr, chipHeight, _serverOperator.LedInf.ChipInfoList[chipAddr].controllerInfo.height);
+                        _serverOperator.SetControllerSize(chipAddr, chipWidth, _serverOperator.LedInf.ChipInfoList[chipAddr].controllerInfo.height);
                         _serverOperator.ICtrler.SetAssignerInfo(chipAddr, 0, 8, splitPos2);
                     }
                     // The connect height is taken from the stored controller height, which the
