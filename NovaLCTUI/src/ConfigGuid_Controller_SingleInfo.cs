@@ -779,7 +779,7 @@ namespace Nova.LCT.UI
         private void GetMinAndMaxSizebyScanner(ChipInfo CurChipInfo, int scannerCols, int scannerRows, out Size minSize, out Size maxSize)
         {
             int maxWidth = 0, maxHeight = 0;
-            LEDLocation.GetControllerSizeFromScanner(this._serverOperator.HdwareStatusManager.CtrllerSizeInfoList, (int)CurChipInfo.addr, scannerCols, scannerRows, out maxWidth, out maxHeight);
+            LEDLocation.GetControllerSizeFromScanner(this._serverOperator.HdwareStatusManager.CtrllerSizeInfoList, CurChipInfo.addr, scannerCols, scannerRows, out maxWidth, out maxHeight);
             maxSize = new Size(maxWidth, maxHeight);
             minSize = new Size();
             minSize.Width = maxSize.Width - CurChipInfo.controllerInfo.pixColsInMod * CurChipInfo.controllerInfo.modColsInScanner;

@@ -579,8 +579,8 @@ namespace Nova.LCT.UI
 
                     // Correction commands are addressed by each chip's addr, while the commands
                     // above use the loop index.
-                    _serverOperator.ICtrler.SetEnableCoefs(_serverOperator.LedInf.ChipInfoList[(int)index].addr, coefEnable);
-                    _serverOperator.ICtrler.SetCoefsMode(_serverOperator.LedInf.ChipInfoList[(int)index].addr, coefModeType);
+                    _serverOperator.ICtrler.SetEnableCoefs(_serverOperator.LedInf.ChipInfoList[index].addr, coefEnable);
+                    _serverOperator.ICtrler.SetCoefsMode(_serverOperator.LedInf.ChipInfoList[index].addr, coefModeType);
                 }
 
                 if (_guidOperResHandler != null)
