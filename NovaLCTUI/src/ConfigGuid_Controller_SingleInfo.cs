@@ -904,8 +904,7 @@ namespace Nova.LCT.UI
         /// </summary>
         public int ConfineControllerPos(int Pos)
         {
-            int backPos = Math.Max(0, Pos);
-            return backPos;
+            return Math.Max(0, Pos);
         }
 
         /// <summary>
