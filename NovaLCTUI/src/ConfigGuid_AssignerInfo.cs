@@ -224,7 +224,7 @@ namespace Nova.LCT.UI
                     }
                 }
 
-                radioButton_LR.Checked = connType == AssignerConnectType.Auto ? true : false;
+                radioButton_LR.Checked = connType == AssignerConnectType.Auto;
                 // Exactly one load-type button is checked. Any connect type other than LeftRight
                 // shows as up/down.
                 radioButton_UD.Checked = !radioButton_LR.Checked;

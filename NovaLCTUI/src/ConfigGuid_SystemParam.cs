@@ -450,7 +450,7 @@ namespace Nova.LCT.UI
                 checkBox_EnableCorrect.ForeColor = Color.Black;
                 radioButton_HueCoef.ForeColor = Color.Black;
 
-                checkBox_EnableCorrect.Checked = ((tempSysInfo.coefEnable == CoefEnableType.Enable) ? true : false);
+                checkBox_EnableCorrect.Checked = tempSysInfo.coefEnable == CoefEnableType.Enable;
                 if (tempSysInfo.coefMode == CoefModeType.ChromaMode)
                 {
                     radioButton_HueCoef.Checked = true;
