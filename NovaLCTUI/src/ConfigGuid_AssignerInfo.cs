@@ -225,7 +225,7 @@ namespace Nova.LCT.UI
                 }
 
                 radioButton_LR.Checked = connType == AssignerConnectType.Auto;
-                // Exactly one load-type button is checked. Any connect type other than LeftRight
+                // Exactly one load-type button is checked. Any connect type other than Auto
                 // shows as up/down.
                 radioButton_UD.Checked = !radioButton_LR.Checked;
 
@@ -288,7 +288,7 @@ namespace Nova.LCT.UI
 
                 if (GuidOperResEvent != null)
                 {
-                    // Dealing is raised after all writes are queued, and replies may come back
+                    // Waiting is raised after all writes are queued, and replies may come back
                     // before it.
                     GuidOperResEvent.BeginInvoke(GuidOperStep.AssignerLoadType, GuidItem.GuidStatus.Waiting, 0, null, null);
                 }

@@ -584,7 +584,7 @@ namespace Nova.LCT.UI
                     this._udAssingerConfig.Visible = true;
                     this._udAssingerConfig.First8ScannerCols = scannerCols;
                     this._udAssingerConfig.First8PixelRows = first8CarryPixelRows;
-                    // In First8 mode the last-8 rows are not read from the controller but derived
+                    // In UpDown mode the last-8 rows are not read from the controller but derived
                     // from its height. For example, a height of 256 with 96 rows carried by the
                     // first 8 ports gives 160 last-8 rows.
                     this._udAssingerConfig.Last8PixelRows = this._curChipInfo.controllerInfo.height - first8CarryPixelRows;
@@ -684,9 +684,9 @@ namespace Nova.LCT.UI
                             {
                                 this._isSetScanColRowHasFailed = true;
                             }
-                            // SetAssignerConnect is sent last in
+                            // SetAssignerConnect is the last of the four sent in
                             // crystalButton_SetCtrllerInf_Click, so its reply closes the batch and
-                            // reports Error if any reply in it failed.
+                            // reports HasFailed if any reply in it failed.
                             if (info == "SetAssignerConnect")
                             {
                                 this._isSetScannerColRow = false;
@@ -849,7 +849,7 @@ namespace Nova.LCT.UI
         }
 
         /// <summary>
-        /// Auto allows 1..16 columns and First8 allows 1..8. Any other connect type passes
+        /// Auto allows 1..16 columns and UpDown allows 1..8. Any other connect type passes
         /// unchecked.
         /// </summary>
         public static bool IsColumnsValid(AssignerConnectType AssCnType, int cols)
@@ -939,7 +939,7 @@ namespace Nova.LCT.UI
 
             #region 解析界面信息
             // The visible panel decides the mode: the left-right panel means Auto, and the other
-            // means First8.
+            // means UpDown.
             if (this._lrAssignerConfig.Visible)
             {
                 assignerConnectType = AssignerConnectType.Auto;
@@ -1010,7 +1010,7 @@ namespace Nova.LCT.UI
             // are derived from the scroll bars.
             this.GetMinAndMaxSizebyScanner(this._curChipInfo, scannerCols, scannerRows, out this._minSize, out this._maxSize);
 
-            // In First8 mode the height is the sum of the two pixel-row counts. Otherwise it comes
+            // In UpDown mode the height is the sum of the two pixel-row counts. Otherwise it comes
             // from the scroll offset over the newly computed minimum.
             if (assignerConnectType == AssignerConnectType.UpDown)
             {

@@ -332,7 +332,7 @@ namespace Nova.LCT.UI
                     if (res != FreamResults.OPT_SUCCESS)
                     {
                         // The flag stays set until the next set starts, so one failed chip marks
-                        // the whole step Failed.
+                        // the whole step HasFailed.
                         _isSetBscParamFailed = true;
                     }
 
@@ -585,7 +585,7 @@ namespace Nova.LCT.UI
 
                 if (_guidOperResHandler != null)
                 {
-                    // Running is reported once, after every command has been issued. OK or Failed
+                    // Waiting is reported once, after every command has been issued. Finished or HasFailed
                     // arrives later through UpdateControl.
                     _guidOperResHandler.BeginInvoke(GuidOperStep.BasicParam, GuidItem.GuidStatus.Waiting, 0, null, null);
                 }
