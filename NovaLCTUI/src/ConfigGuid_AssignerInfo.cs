@@ -280,10 +280,9 @@ namespace Nova.LCT.UI
                 _isSetTransHasFailed = false;
                 // The counter is a byte, so with 256 or more chips it wraps around and the loop
                 // never ends.
-                for (byte chipAddr = 0; chipAddr < _serverOperator.LedInf.ChipCount; )
+                for (byte chipAddr = 0; chipAddr < _serverOperator.LedInf.ChipCount; chipAddr++)
                 {
                     _serverOperator.ICtrler.WriteHorizontalTrans(chipAddr, transType);
-                    chipAddr++;
                 }
 
                 if (GuidOperResEvent != null)
@@ -305,10 +304,9 @@ namespace Nova.LCT.UI
             {
                 _isSetAlignment = true;
                 _isSetAlignHasFailed = false;
-                for (byte chipAddr = 0; chipAddr < _serverOperator.LedInf.ChipCount; )
+                for (byte chipAddr = 0; chipAddr < _serverOperator.LedInf.ChipCount; chipAddr++)
                 {
                     _serverOperator.ICtrler.WriteScannerAlignment(chipAddr, transDirection);
-                    chipAddr++;
                 }
                 if (GuidOperResEvent != null)
                 {
