@@ -728,7 +728,7 @@ namespace Nova.LCT.UI
                 _bLoadProgram = true;
                 this.crystalButton_ChgProgram.Enabled = false;
             }
-            // Beginning is raised on the serial path even when the port dialog is cancelled.
+            // Waiting is raised on the serial path even when the port dialog is cancelled.
             if (m_GuidOperResEvent != null)
             {
                 m_GuidOperResEvent.BeginInvoke(GuidOperStep.ChangeProgram, GuidItem.GuidStatus.Waiting, 0, null, null);
