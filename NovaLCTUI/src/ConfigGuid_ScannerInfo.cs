@@ -630,8 +630,6 @@ namespace Nova.LCT.UI
 		{
 			if (_serverOperator != null && _serverOperator.IsHasChips())
 			{
-				ChipInfo info = _serverOperator.LedInf.ChipInfoList[0];
-
 				PhaseType phaseType = GetPhaseType();
 
 				string sScannerModel = comboBox_ScannerType.Text;
