@@ -165,22 +165,22 @@ namespace Nova.LCT.UI
         {
             // There are only 16 buttons, so a count above 16 shows all of them while the list
             // still offers every state.
-            this.popButton_Status1.Visible = (count < 1 ? false : true);
-            this.popButton_Status2.Visible = (count < 2 ? false : true);
-            this.popButton_Status3.Visible = (count < 3 ? false : true);
-            this.popButton_Status4.Visible = (count < 4 ? false : true);
-            this.popButton_Status5.Visible = (count < 5 ? false : true);
-            this.popButton_Status6.Visible = (count < 6 ? false : true);
-            this.popButton_Status7.Visible = (count < 7 ? false : true);
-            this.popButton_Status8.Visible = (count < 8 ? false : true);
-            this.popButton_Status9.Visible = (count < 9 ? false : true);
-            this.popButton_Status10.Visible = (count < 10 ? false : true);
-            this.popButton_Status11.Visible = (count < 11 ? false : true);
-            this.popButton_Status12.Visible = (count < 12 ? false : true);
-            this.popButton_Status13.Visible = (count < 13 ? false : true);
-            this.popButton_Status14.Visible = (count < 14 ? false : true);
-            this.popButton_Status15.Visible = (count < 15 ? false : true);
-            this.popButton_Status16.Visible = (count < 16 ? false : true);
+            this.popButton_Status1.Visible = count >= 1;
+            this.popButton_Status2.Visible = count >= 2;
+            this.popButton_Status3.Visible = count >= 3;
+            this.popButton_Status4.Visible = count >= 4;
+            this.popButton_Status5.Visible = count >= 5;
+            this.popButton_Status6.Visible = count >= 6;
+            this.popButton_Status7.Visible = count >= 7;
+            this.popButton_Status8.Visible = count >= 8;
+            this.popButton_Status9.Visible = count >= 9;
+            this.popButton_Status10.Visible = count >= 10;
+            this.popButton_Status11.Visible = count >= 11;
+            this.popButton_Status12.Visible = count >= 12;
+            this.popButton_Status13.Visible = count >= 13;
+            this.popButton_Status14.Visible = count >= 14;
+            this.popButton_Status15.Visible = count >= 15;
+            this.popButton_Status16.Visible = count >= 16;
             // The list holds states 1 to count plus one extra "neither" entry, so it has count + 1
             // items. With a count of 0, only the "neither" entry exists.
             comboBox_SelStatus.Items.Clear();
