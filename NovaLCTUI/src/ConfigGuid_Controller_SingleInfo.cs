@@ -661,10 +661,10 @@ namespace Nova.LCT.UI
 
         public void UpdateControl(byte addr, string info, FreamResults res)
         {
-            TransUpdateType tInfo = LCTServerMethodParse.GetTransInfoType(info);
+            TransUpdateType transInfoType = LCTServerMethodParse.GetTransInfoType(info);
 
             #region 更新下载屏体配置命令反馈
-            if (tInfo == TransUpdateType.Controller)
+            if (transInfoType == TransUpdateType.Controller)
             {
                 if ((this._curChipInfo != null) && (this._curChipInfo.addr == addr))
                 {
@@ -705,7 +705,7 @@ namespace Nova.LCT.UI
             #endregion
 
             #region 更新下载屏体位置命令反馈
-            if (tInfo == TransUpdateType.Controller)
+            if (transInfoType == TransUpdateType.Controller)
             {
                 if ((this._curChipInfo != null) && (this._curChipInfo.addr == addr) && (info == "SetPos"))
                 {
@@ -725,7 +725,7 @@ namespace Nova.LCT.UI
             #endregion
 
             #region 更新下载屏体大小命令反馈
-            if (tInfo == TransUpdateType.Controller)
+            if (transInfoType == TransUpdateType.Controller)
             {
                 // A SetSize reply can also belong to a scan-board batch. It reports its own result
                 // only when a size-only change is pending (_isSetSize).
