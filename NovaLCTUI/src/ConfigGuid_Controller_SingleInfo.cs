@@ -625,8 +625,8 @@ namespace Nova.LCT.UI
                 // The controller width is converted into a scroll offset. For example, a width of
                 // 200 with a minimum of 128 gives a value of 72. When the value falls outside the
                 // bar's range, the out-of-range flag turns the labels red.
-                int vValue = this._curChipInfo.controllerInfo.width - this._minSize.Width;
-                ControlRestrict.SetControlValue(this.hScrollBar_width, vValue, out outOfRange);
+                int scrollValue = this._curChipInfo.controllerInfo.width - this._minSize.Width;
+                ControlRestrict.SetControlValue(this.hScrollBar_width, scrollValue, out outOfRange);
                 if (outOfRange)
                 {
                     this.label_Width.ForeColor = Color.Red;
@@ -638,8 +638,8 @@ namespace Nova.LCT.UI
                     this.label_ledWidht.ForeColor = Color.Black;
                 }
 
-                vValue = this._curChipInfo.controllerInfo.height - this._minSize.Height;
-                ControlRestrict.SetControlValue(this.hScrollBar_height, vValue, out outOfRange);
+                scrollValue = this._curChipInfo.controllerInfo.height - this._minSize.Height;
+                ControlRestrict.SetControlValue(this.hScrollBar_height, scrollValue, out outOfRange);
                 if (outOfRange)
                 {
                     this.label_Height.ForeColor = Color.Red;
