@@ -23,7 +23,7 @@ namespace Nova.LCT.UI
                 //根据数据结构决定范围
                 bool bTagMod;
                 // SetControlValue reports through bTagMod whether the value had to be changed to
-                // fit the control's range (1 to 8 here); a changed value is already shown in red.
+                // fit the control's range (1 to 8 here); a changed value is shown in red below.
                 ControlRestrict.SetControlValue(numericUpDown_ScannerCols, value, out bTagMod);
 
                 //根据带载规则判断是合法
