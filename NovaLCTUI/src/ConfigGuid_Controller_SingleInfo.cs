@@ -510,12 +510,12 @@ namespace Nova.LCT.UI
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add
             {
-                this._guidOperResHandler = (GuidOperEventHandler) Delegate.Combine(this._guidOperResHandler, value);
+                this._guidOperResHandler += value;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove
             {
-                this._guidOperResHandler = (GuidOperEventHandler) Delegate.Remove(this._guidOperResHandler, value);
+                this._guidOperResHandler -= value;
             }
         }
 

@@ -28,11 +28,11 @@ namespace Nova.LCT.UI
         {
             add
             {
-                _setStartedHandler = (AutoSetBeginEventHandler)System.Delegate.Combine(_setStartedHandler, value);
+                _setStartedHandler += value;
             }
             remove
             {
-                _setStartedHandler = (AutoSetBeginEventHandler)System.Delegate.Remove(_setStartedHandler, value);
+                _setStartedHandler -= value;
             }
         }
 
@@ -40,11 +40,11 @@ namespace Nova.LCT.UI
         {
             add
             {
-                _setFinishedHandler = (AutoSetFinishEventHandler)System.Delegate.Combine(_setFinishedHandler, value);
+                _setFinishedHandler += value;
             }
             remove
             {
-                _setFinishedHandler = (AutoSetFinishEventHandler)System.Delegate.Remove(_setFinishedHandler, value);
+                _setFinishedHandler -= value;
             }
         }
 
